@@ -1,0 +1,13 @@
+namespace CommonFormMakerControlsWPF.ViewModels.Dialogs
+{
+	/// <summary>
+	/// Interface to confirm deleting a template
+	/// </summary>
+	public interface IManageTemplateDialogService
+	{
+	    /// <summary>
+	    /// Returns true when the user confirms deleting the template.
+	    /// </summary>
+	    bool DeleteTemplate();
+	}
+}

@@ -1,0 +1,12 @@
+namespace CalroTro.Validation {
+    /// <summary>
+    /// validiert ob text eine Ganzzahl ist
+    /// </summary>
+    public class IntegerValidator : IValidator {
+
+        public ValidationResult Validate(object obj){
+            string s = (string)obj;
+            return null;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using CommonFormMakerControlsWPF.Messages;
+using CommonFormMakerControlsWPF.Usercontrols.LabelOptions;
+using CommonFormMakerControlsWPF.ViewModels.MainFormPanels;
+using CalroTro.Mvvm;
+using FormMakerLogic.Model;
+
+namespace FormMakerUI.ViewModels.MainFormPanels
+{
+    /// <summary>
+    /// Label panel view model; all its behaviour comes from the base class.
+    /// </summary>
+    public class LabelsPanelViewModel : ABaseMainFormViewModel
+    {
+        public LabelsPanelViewModel() : base() { }
+    }
+}
