@@ -14,8 +14,8 @@ namespace FormMakerLogic
         {
             // CodeBase is a file URI; going through Uri turns it into a local path, e.g. with
             // escaped spaces decoded.
-            var uri = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase));
-            string path = uri.LocalPath;
+            var uri = new Uri(Assembly.GetExecutingAssembly().CodeBase);
+            string path = Path.GetDirectoryName(uri.LocalPath);
             return path;
         }
 

@@ -20,8 +20,8 @@ namespace CalroTro {
         /// Ermittelt den Pfad, wo die exe liegt
         /// </summary>
         public static string GetApplicationPath() {
-            var uri = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase));
-            return uri.LocalPath;
+            var uri = new Uri(Assembly.GetExecutingAssembly().CodeBase);
+            return Path.GetDirectoryName(uri.LocalPath);
         }
 
         /// <summary>
