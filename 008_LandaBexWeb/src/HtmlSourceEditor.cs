@@ -30,13 +30,16 @@ namespace LandaBex.Web
         private IContainer components = null;
         private SplitContainer splitContainer;
         private ElementHost elementHost;
-        private HtmlAvalonControl htmlEditor;
+        private HtmlSourceEditorWpf htmlEditor;
         public MyWebBrowser webBrowser;
         private BackgroundWorker pwPreview;
 
         public HtmlSourceEditor()
         {
             InitializeComponent();
+            // The preview of this control is the browser in Panel2, so the WPF editor's own one is
+            // hidden and never built.
+            htmlEditor.ShowPreview = false;
             // Designer instances skip reading the highlighting file from the application folder.
             if (LicenseManager.UsageMode != LicenseUsageMode.Designtime)
             {
@@ -241,7 +244,7 @@ namespace LandaBex.Web
         {
             this.splitContainer = new SplitContainer();
             this.elementHost = new ElementHost();
-            this.htmlEditor = new HtmlAvalonControl();
+            this.htmlEditor = new HtmlSourceEditorWpf();
             this.webBrowser = new MyWebBrowser();
             this.pwPreview = new BackgroundWorker();
             ((ISupportInitialize)(this.splitContainer)).BeginInit();

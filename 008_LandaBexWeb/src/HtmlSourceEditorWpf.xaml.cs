@@ -9,7 +9,7 @@ using ICSharpCode.AvalonEdit.Highlighting;
 using ICSharpCode.AvalonEdit.Highlighting.Xshd;
 using CalroTro;
 using CalroTro.Web;
-using LanleBex.Dialog;
+using LanleBex.Dialogs;
 using LanleBex.Web;
 
 namespace LandaBex.Web

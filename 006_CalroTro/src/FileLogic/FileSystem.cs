@@ -7,6 +7,16 @@ namespace CalroTro.FileLogic
 {
     public class FileSystem
     {
+        /// <summary>
+        /// A folder of this name in the user's temp folder, created if missing.
+        /// </summary>
+        public static string GetAppTempDirectory(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), name);
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
         public static void CopyDirectory(string Src, string Dst)
         {
             String[] Files;
