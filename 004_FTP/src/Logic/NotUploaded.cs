@@ -1,4 +1,3 @@
-using DAL;
 using System.Data.SqlClient;
 namespace FTP.Logic
 {
