@@ -129,7 +129,7 @@ namespace FormMakerLogic
         public static string ShortenText(string text)
         {
             text = text.Replace("\r\n", " ");
-            text = WebStringUtils.StripHtml(text);
+            text = WebStringUtils.StripHTML(text);
             text = text.Trim();
             // Keeps 19 characters plus "...", e.g. a 25-character text becomes 22 characters.
             if (text.Length > 20)

@@ -149,6 +149,24 @@ namespace CalroTro {
             }
         }
 
+        public static string Unregister_RemovedLic {
+            get {
+                return ResourceManager.GetString("Unregister_RemovedLic", resourceCulture);
+            }
+        }
+
+        public static string Unregister_RemoveLicQuestion {
+            get {
+                return ResourceManager.GetString("Unregister_RemoveLicQuestion", resourceCulture);
+            }
+        }
+
+        public static string Unregister_RemoveLicQuestionHeader {
+            get {
+                return ResourceManager.GetString("Unregister_RemoveLicQuestionHeader", resourceCulture);
+            }
+        }
+
         public static string Warning {
             get {
                 return ResourceManager.GetString("Warning", resourceCulture);

@@ -58,6 +58,15 @@ namespace CalroTro
             return ok;
         }
 
+        /// <summary>
+        /// Deletes the registration file, so the copy is a test version again.
+        /// </summary>
+        public void RemoveRegistration() {
+            if(File.Exists(_fileName)){
+                File.Delete(_fileName);
+            }
+        }
+
         public string GetUserName() {
             string username = CommonRes.UnregisteredTestVersion;
 

@@ -82,5 +82,16 @@ namespace CalroTro {
             }
             return s;
         }
+
+        /// <summary>
+        /// Every line break (CR LF, LF or CR) as CR LF.
+        /// </summary>
+        public static string NormalizeLineEndings(string s) {
+            return Regex.Replace(s, @"\r\n|\n|\r", "\r\n");
+        }
+
+        public static bool IsAlphabetic(string s) {
+            return Regex.IsMatch(s, @"^\p{L}*$");
+        }
     }
 }

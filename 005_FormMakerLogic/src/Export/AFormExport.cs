@@ -1,4 +1,3 @@
-using DALicencing;
 using CalroTro.Network;
 using CalroTro.Web;
 using FormMakerLogic.Export.Template;
@@ -1208,7 +1207,7 @@ namespace FormMakerLogic.Export
             // A lone "\n" is kept. The content must not be null.
             content = content.Replace("\r\r", "\r");
             content = content.Replace(Environment.NewLine, "#br#");
-            content = WebStringUtils.ReplaceHtmlEntities(content, true);
+            content = WebStringUtils.ReplaceHtmlEntities(content);
 
             return content;
         }
@@ -1325,7 +1324,7 @@ namespace FormMakerLogic.Export
                         // The \\\" in C# becomes \" in the output, so the label quotes stay inside
                         // a double-quoted JavaScript string. A custom Meldung is inserted exactly
                         // as typed.
-                        messageString = LogicResources.CheckboxListDefaultError + " \\\"" + WebStringUtils.StripHtml(checkboxList.Beschriftung) + "\\\" " + LogicResources.CheckboxListDefaultErrorEnd;
+                        messageString = LogicResources.CheckboxListDefaultError + " \\\"" + WebStringUtils.StripHTML(checkboxList.Beschriftung) + "\\\" " + LogicResources.CheckboxListDefaultErrorEnd;
                     }
                     else
                     {
@@ -1387,7 +1386,7 @@ namespace FormMakerLogic.Export
                     string messageString = "";
                     if (String.IsNullOrWhiteSpace(signatureField.Meldung))
                     {
-                        messageString = LogicResources.PleaseEnterAValueInTheField + " \\\"" + WebStringUtils.StripHtml(signatureField.Beschriftung) + "\\\" " + LogicResources.Exclamation;
+                        messageString = LogicResources.PleaseEnterAValueInTheField + " \\\"" + WebStringUtils.StripHTML(signatureField.Beschriftung) + "\\\" " + LogicResources.Exclamation;
                     }
                     else
                     {

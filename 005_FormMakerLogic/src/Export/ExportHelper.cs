@@ -68,7 +68,7 @@ namespace FormMakerLogic.Export
             if (data.Transmit)
             {
                 var s = data.Beschriftung;
-                s = WebStringUtils.ReplaceHtmlEntities(s, false);
+                s = WebStringUtils.ReplaceHtmlEntities(s);
                 s = Base64Coder.Base64Encode(s);
                 ret = ExportHelper.GenerateHiddenField("Intermediate_" + Guid.NewGuid().ToString(), s);
             }

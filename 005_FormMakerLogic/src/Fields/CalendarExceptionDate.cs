@@ -36,8 +36,8 @@ namespace FormMakerLogic.Fields
             XmlElement startElement = doc.CreateElement("StartDate");
             XmlElement endElement = doc.CreateElement("EndDate");
             
-            // Written as UTC; a local value is converted, so the stored text may fall on a
-            // different calendar day.
+            // Written as UTC; ReadXMLElement converts back to local time, so the day stays the
+            // same.
             startElement.InnerText = XmlConvert.ToString(DateFrom, XmlDateTimeSerializationMode.Utc);
             endElement.InnerText = XmlConvert.ToString(DateTo, XmlDateTimeSerializationMode.Utc);
             root.AppendChild(startElement);
@@ -53,8 +53,8 @@ namespace FormMakerLogic.Fields
                 var endString = item.SelectSingleNode("EndDate")?.InnerText;
                 // Null or malformed text throws and is swallowed; if the start parses but the end
                 // fails, DateFrom is already changed.
-                DateFrom = XmlConvert.ToDateTime(startString, XmlDateTimeSerializationMode.Utc);
-                DateTo = XmlConvert.ToDateTime(endString, XmlDateTimeSerializationMode.Utc);
+                DateFrom = XmlConvert.ToDateTime(startString, XmlDateTimeSerializationMode.Local);
+                DateTo = XmlConvert.ToDateTime(endString, XmlDateTimeSerializationMode.Local);
             }
             catch
             {

@@ -43,7 +43,7 @@ namespace CalroTro.FileLogic {
                 int counter = 0;
                 foreach (var s1 in data) {
                     counter++;
-                    s += s1 + delimiter;
+                    s += (counter > 1 ? delimiter : "") + s1;
                 }
                 if(counter>0)
                     cvsText += s + Environment.NewLine;

@@ -16,6 +16,14 @@ namespace CalroTro.FileLogic
             return result;
         }
 
+        /// <summary>
+        /// A text file below the program folder, e.g. "res/tooltips/tooltip.css"; "" if missing.
+        /// </summary>
+        public static string OpenAppTextFile(string name)
+        {
+            return LoadTextFile(Path.Combine(GlobalFunctions.GetApplicationPath(), name));
+        }
+
         public static void SaveTextFile(string fileName, string content)
         {
             // false suppresses the UTF-8 byte order mark, so the file starts directly with the

@@ -6,7 +6,8 @@ namespace CalroTro.Validation {
 
         public ValidationResult Validate(object obj){
             string s = (string)obj;
-            return null;
+            int value;
+            return new ValidationResult(int.TryParse(s, out value));
         }
     }
 }

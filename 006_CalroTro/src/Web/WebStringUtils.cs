@@ -53,5 +53,20 @@ namespace CalroTro.Web
         public static string StripHTML(string inputString) {
             return Regex.Replace(inputString, HTML_TAG_PATTERN, string.Empty);
         }
+
+        /// <summary>
+        /// Currency signs as HTML entities, for pages saved in a code page without them.
+        /// </summary>
+        public static string ConvertCurrencyToHtml(string s) {
+            s = s.Replace("€", "&euro;");
+            s = s.Replace("£", "&pound;");
+            s = s.Replace("¥", "&yen;");
+            s = s.Replace("¢", "&cent;");
+            return s;
+        }
+
+        public static bool IsValidEmail(string email) {
+            return email != null && Regex.IsMatch(email, @"^[^@\s]+@[^@\s]+\.[^@\s]+$");
+        }
     }
 }

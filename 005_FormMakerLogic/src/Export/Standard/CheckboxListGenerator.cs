@@ -75,7 +75,7 @@ namespace FormMakerLogic.Export.Standard
                     // Without a custom message, the field caption is used with its HTML stripped
                     // and wrapped in escaped quotes, so it is valid inside the alert("...")
                     // string.
-                    meldung = meldungTemplate + " \\\"" + (CalroTro.Web.WebStringUtils.StripHtml(_data.Beschriftung)) + "\\\" " + meldungTemplateEnd;
+                    meldung = meldungTemplate + " \\\"" + (CalroTro.Web.WebStringUtils.StripHTML(_data.Beschriftung)) + "\\\" " + meldungTemplateEnd;
                 }
 
                 // The braces give each required group its own block. $check is not declared, so it

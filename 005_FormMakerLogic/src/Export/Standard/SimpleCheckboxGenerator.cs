@@ -68,7 +68,7 @@ namespace FormMakerLogic.Export.Standard
             }
             
             res += GetMandatoryText() + Environment.NewLine;
-            res += TooltipGenerator.GenerateTooltipEnd(_data, "datooltipleftnarrow");
+            res += TooltipGenerator.GenerateTooltipEnd(_data, 1, "datooltipleftnarrow");
             res += "</div>" + Environment.NewLine;
 
             return res;

@@ -44,7 +44,7 @@ namespace FormMakerLogic.Export.Standard
 
             res += RequiredFieldHelper.GenerateRequiredField(_data);
             res += "> " + Environment.NewLine;
-            res += TooltipGenerator.GenerateTooltipEnd(_data, "");
+            res += TooltipGenerator.GenerateTooltipEnd(_data, 1, "");
 
             res += _data.BeschriftungNach + "</td>" + Environment.NewLine;
             if (!IsMultiCol)

@@ -41,7 +41,7 @@ namespace FormMakerLogic.Export.Standard
             res += "\"";
             res += RequiredFieldHelper.GenerateRequiredField(_data);
             res += "> " + Environment.NewLine;
-            res += TooltipGenerator.GenerateTooltipEnd(_data, "");
+            res += TooltipGenerator.GenerateTooltipEnd(_data, 1, "");
             res += _data.BeschriftungNach + "</td>" + Environment.NewLine;
             if (!IsMultiCol)
             {
