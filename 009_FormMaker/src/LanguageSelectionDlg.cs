@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace OrderForm
+namespace FormMaker
 {
     public class LanguageSelectionDlg : Form
     {
