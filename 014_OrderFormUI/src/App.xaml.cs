@@ -22,7 +22,8 @@ namespace OrderFormUI
     {
         public App()
         {
-            InitializeComponent();
+            // InitializeComponent is called by the generated Main; a second call here would
+            // attach Application_OnStartup twice and open two main windows.
         }
 
         private void Application_OnStartup(Object sender, StartupEventArgs e)

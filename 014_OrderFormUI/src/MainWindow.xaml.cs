@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Threading;
 using CommonFormMakerControlsWPF.Dialogs;
 using CommonFormMakerControlsWPF.Dialogs.ExportWizard;
-using LanleBex.UI.Dialogs;
+using OrderFormUI.Dialogs;
 using DALicencing.Dialog;
 using CalroTro;
 using LandaBex;
@@ -51,7 +51,7 @@ namespace OrderFormUI
             InitializeComponent();
             // This must follow InitializeComponent, because MainMenu and its items exist only
             // after it.
-            Logic.MenuUtils.ReplaceCtrl(MainMenu.Items);
+            LandaBex.Logic.MenuUtils.ReplaceCtrl(MainMenu.Items);
 
             _openFileDialog = new OpenFileDialog
             {

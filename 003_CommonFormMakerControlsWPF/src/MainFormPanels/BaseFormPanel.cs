@@ -1,13 +1,9 @@
 using System.Windows.Forms;
 using FormMakerLogic;
 using System.Windows;
-using FormMakerLogic.Forms;
 using FormMakerLogic.Fields;
 using Fields = FormMakerLogic.Fields;
-using DalreDor;
-using FormMakerLogic.CryptoLogic;
 using System.Security.Permissions;
-using FormMakerLogic.ProjectLogic;
 using System.Windows.Controls;
 
 namespace CommonFormMakerControlsWPF.MainFormPanels

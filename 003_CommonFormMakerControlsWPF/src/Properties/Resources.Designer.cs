@@ -951,6 +951,33 @@ namespace CommonFormMakerControlsWPF.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to The HTML code was copied to the clipboard.
+        /// </summary>
+        public static string CallButtonDialog_OnCopyCodeClick_CodeCopiedToClipboard {
+            get {
+                return ResourceManager.GetString("CallButtonDialog_OnCopyCodeClick_CodeCopiedToClipboard", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Success.
+        /// </summary>
+        public static string CallButtonDialog_OnCopyCodeClick_Success {
+            get {
+                return ResourceManager.GetString("CallButtonDialog_OnCopyCodeClick_Success", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Call now.
+        /// </summary>
+        public static string CallButtonDialog_UpdatePreview_CallNow {
+            get {
+                return ResourceManager.GetString("CallButtonDialog_UpdatePreview_CallNow", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Cancel.
         /// </summary>
         public static string Cancel {
@@ -2582,6 +2609,15 @@ namespace CommonFormMakerControlsWPF.Properties {
         public static string MessageNoMailField {
             get {
                 return ResourceManager.GetString("MessageNoMailField", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The widths of the columns must add up to 100 % (or all be 0).
+        /// </summary>
+        public static string MultiColumnDialog_SumError {
+            get {
+                return ResourceManager.GetString("MultiColumnDialog_SumError", resourceCulture);
             }
         }
         

@@ -9,7 +9,6 @@ using LandaBex.Logic;
 using DALicencing.Dialog;
 using CalroTro;
 using FormMakerLogic;
-using FormMakerLogic.Database;
 using FormMakerLogic.Export;
 using FormMakerUI.ViewModels;
 using FormMakerUI.ViewModels.Wizards.StartWizard;
@@ -400,6 +399,11 @@ namespace FormMakerUI
             }
             ProjectLogic.Instance.Model.FtpFolder = uploadDialog.CurrentFolder;
         }
+
+        /// <summary>
+        /// Show the export wizard (with the same limit check as the toolbar button)
+        /// </summary>
+        public void OpenExportWizard() => ButtonExportAssistant_OnClick(this, null);
 
         private void ButtonExportAssistant_OnClick(object sender, RoutedEventArgs e)
         {

@@ -33,8 +33,8 @@ namespace FormMakerWPF.Converters
             if (parameterString == null)
                 return DependencyProperty.UnsetValue;
 
-            // value is ignored, so even false converts back to the parameter's member.
-            return Enum.Parse(targetType, parameterString);
+            // Only the radio being checked writes its member back; the one being unchecked leaves it.
+            return true.Equals(value) ? Enum.Parse(targetType, parameterString) : Binding.DoNothing;
         }
 
         #endregion

@@ -4,7 +4,6 @@ using FormMakerLogic;
 using FormMakerLogic.Export;
 using OrderFormLogic.Model;
 using OrderFormLogic.Model.Options;
-using Resources;
 using System;
 using System.Text;
 
@@ -20,7 +19,7 @@ namespace OrderFormLogic.Export
 
         public CommonBestellFormExport()
         {
-            _ofModel = OFProjectLogic.INSTANCE.OFModel;
+            _ofModel = OfProjectLogic.Instance.OFModel;
         }
 
         /// <summary>
@@ -33,14 +32,14 @@ namespace OrderFormLogic.Export
             html = html.Replace("<!-- BESCHREIBUNG -->", _ofModel.EdtBeschreibung);
             html = html.Replace("<!-- EINZELPREIS -->", _ofModel.EdtEinzelpreis);
             html = html.Replace("<!-- GESAMTPREIS -->", _ofModel.EdtGesamtpreis);
-            html = html.Replace("<!-- OF_LANG -->", OFAppSettings.Lang);
+            html = html.Replace("<!-- OF_LANG -->", OfAppSettings.Lang);
             string curr = ConvertCurrencyToHtml(_ofModel.EdtWaehrung);
             // The currency inside a value attribute is replaced first with a double-escaped
             // entity; the general CURRENCY replacement below handles the remaining occurrences.
             html = html.Replace("value=\"<!-- CURRENCY -->\">", "value=\"" + curr + "\">");
             html = html.Replace("<!-- CURRENCY -->", WebStringUtils.ConvertCurrencyToHtml(_ofModel.EdtWaehrung));
             html = html.Replace("<!-- GESAMT -->", _ofModel.EdtGesamtLabel);
-            html = html.Replace("<!-- LANG -->", OFAppSettings.Lang);
+            html = html.Replace("<!-- LANG -->", OfAppSettings.Lang);
             string mwstCode = "";
             // Any tax type other than EXTERN is exported as "brutto".
             switch (_ofModel.Tax)
@@ -87,7 +86,7 @@ namespace OrderFormLogic.Export
             html = AddMwstField(html);
             // Every "toFixed(2)" in the finished page, template and generated code alike, takes
             // the configured decimal places.
-            html = html.Replace("toFixed(2)", "toFixed(" + OFProjectLogic.INSTANCE.OFModel.DecimalPlace + ")");
+            html = html.Replace("toFixed(2)", "toFixed(" + OfProjectLogic.Instance.OFModel.DecimalPlace + ")");
             html = html.Replace("<!--zeroprice-->", NumberFormatter.FormatPrice(0));
             html=html.Replace("<!-- PAYMENT_HIDDEN -->", InsertHiddenPaymentData());
             return html;
@@ -311,7 +310,7 @@ namespace OrderFormLogic.Export
                 if (_ofModel.ItemFields[i] is ItemField)
                 {
                     ItemField _field = (ItemField)_ofModel.ItemFields[i];
-                    if (_field.ArtikelTyp == ItemField.ItemType.QUANTIY)
+                    if (_field.ArtikelTyp == ItemField.ItemType.NONE)
                     {
                         ret += "\t    option = 0;" + Environment.NewLine;
                         for (int j = 0; j < _field.Optionen.Count; j++)
@@ -371,7 +370,7 @@ namespace OrderFormLogic.Export
                         string mwstBrutto = NumberFormatter.ConvertPriceToString(_field.Mwst);
                         // The rate as a fraction, e.g. 19 becomes 0.19.
                         string mwstNetto = NumberFormatter.ConvertPriceToString(_field.Mwst / 100);
-                        if (_field.ArtikelTyp == ItemField.ItemType.QUANTIY)
+                        if (_field.ArtikelTyp == ItemField.ItemType.NONE)
                         {
                             ret += "\t    option = 0;" + Environment.NewLine;
                             for (int j = 0; j < _field.Optionen.Count; j++)

@@ -16,7 +16,7 @@ namespace OrderFormLogic.Export
         /// </summary>
         public static AItemExportGenerator GetItemGenerator(AItemField field, int index)
         {
-            var ofModel = OFProjectLogic.INSTANCE.OFModel;
+            var ofModel = OfProjectLogic.Instance.OFModel;
             if (ofModel.ComboFormType == (int)OrderFormTypes.STDANDARD)
             {
                 if (field is ItemField)

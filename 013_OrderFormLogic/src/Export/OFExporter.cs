@@ -8,14 +8,20 @@ using System.Text;
 
 namespace OrderFormLogic.Export
 {
-    public class OFExporter
+    public class OfExporter : FormMakerLogic.Export.IExporter
     {
+        private static OfExporter _instance;
+
+        /// <summary>
+        /// The order form's exporter; the program hands it to Exporter.Instance.
+        /// </summary>
+        public static OfExporter Instance => _instance ?? (_instance = new OfExporter());
 
         /// <summary>
         /// Builds the whole order form page for the style chosen in ComboFormType (0 standard, 1
         /// Bootstrap, 2 W3.CSS) and fills every placeholder the templates leave behind.
         /// </summary>
-        public static string GenerateHtml(bool isHtmlExport = true)
+        public string GenerateHtml(bool isHtmlExport = true)
         {
             string resultHtml = "";
             PaymentGenerator paymentGenerator = null;
@@ -25,27 +31,27 @@ namespace OrderFormLogic.Export
             // Each style pairs an exporter, its own payment block template and its own page
             // template; a ComboFormType outside 0 to 2 leaves exporter null and the call below
             // throws.
-            if (FormMakerLogic.ProjectLogic.INSTANCE.Model.ComboFormType == 0)
+            if (FormMakerLogic.ProjectLogic.Instance.Model.ComboFormType == 0)
             {
                 exporter = new StandardOrderFormExport();
                 exporter.IsHtmlExport = isHtmlExport;
-                paymentGenerator = new PaymentGenerator(@"res\templates\standard\payment.html", OFProjectLogic.INSTANCE.OFModel);
+                paymentGenerator = new PaymentGenerator(@"res\templates\standard\payment.html", OfProjectLogic.Instance.OFModel);
                 templateFile = "template.htm";
             }
 
-            if (FormMakerLogic.ProjectLogic.INSTANCE.Model.ComboFormType == 1)
+            if (FormMakerLogic.ProjectLogic.Instance.Model.ComboFormType == 1)
             {
                 exporter = new BootstrapOrderFormExport();
                 exporter.IsHtmlExport = isHtmlExport;
-                paymentGenerator = new PaymentGenerator(@"res\templates\bootstrap\payment.html", OFProjectLogic.INSTANCE.OFModel);
+                paymentGenerator = new PaymentGenerator(@"res\templates\bootstrap\payment.html", OfProjectLogic.Instance.OFModel);
                 templateFile = "template_bootstrap.htm";
             }
 
-            if (FormMakerLogic.ProjectLogic.INSTANCE.Model.ComboFormType == 2)
+            if (FormMakerLogic.ProjectLogic.Instance.Model.ComboFormType == 2)
             {
                 exporter = new W3CSSOrderFormExport();
                 exporter.IsHtmlExport = isHtmlExport;
-                paymentGenerator = new PaymentGenerator(@"res\templates\w3css\payment.html", OFProjectLogic.INSTANCE.OFModel);
+                paymentGenerator = new PaymentGenerator(@"res\templates\w3css\payment.html", OfProjectLogic.Instance.OFModel);
                 templateFile = "template_w3css.htm";
             }
 
@@ -56,14 +62,14 @@ namespace OrderFormLogic.Export
 
             // Only for iso-8859-1 output, where currency symbols in the generated text are
             // converted to HTML form before the file is saved.
-            if (FormMakerLogic.ProjectLogic.INSTANCE.Model.Encoding == "iso-8859-1")
+            if (string.Equals(FormMakerLogic.ProjectLogic.Instance.Model.Encoding, "iso-8859-1", StringComparison.OrdinalIgnoreCase))
             {
                 resultHtml = CalroTro.Web.WebStringUtils.ConvertCurrencyToHtml(resultHtml);
             }
 
             // The payment block and its script are inserted only when payments are active;
             // otherwise the placeholders are emptied further down.
-            if (paymentGenerator != null && OFProjectLogic.INSTANCE.OFModel.PaymentData.Active)
+            if (paymentGenerator != null && OfProjectLogic.Instance.OFModel.PaymentData.Active)
             {
                 resultHtml = resultHtml.Replace("<!-- PAYMENT -->", paymentGenerator.Generate());
                 // JS_PAYMENT einfügen
@@ -73,24 +79,24 @@ namespace OrderFormLogic.Export
                 // neither is marked default.
                 string defaultSelectedPayment = "banktransfer";
 
-                if (OFProjectLogic.INSTANCE.OFModel.PaymentData.SepaDebitData.Default)
+                if (OfProjectLogic.Instance.OFModel.PaymentData.SepaDebitData.Default)
                 {
                     defaultSelectedPayment = "directdebit";
                 }
-                else if (OFProjectLogic.INSTANCE.OFModel.PaymentData.PaypalPaymentData.Default)
+                else if (OfProjectLogic.Instance.OFModel.PaymentData.PaypalPaymentData.Default)
                 {
                     defaultSelectedPayment = "paypal";
                 }
 
                 // fallback
-                if (defaultSelectedPayment == "banktransfer" && OFProjectLogic.INSTANCE.OFModel.PaymentData.BankTransferData.Active == false)
+                if (defaultSelectedPayment == "banktransfer" && OfProjectLogic.Instance.OFModel.PaymentData.BankTransferData.Active == false)
                 {
-                    if (OFProjectLogic.INSTANCE.OFModel.PaymentData.SepaDebitData.Active)
+                    if (OfProjectLogic.Instance.OFModel.PaymentData.SepaDebitData.Active)
                     {
                         defaultSelectedPayment = "directdebit";
                     }
 
-                    if (OFProjectLogic.INSTANCE.OFModel.PaymentData.PaypalPaymentData.Active)
+                    if (OfProjectLogic.Instance.OFModel.PaymentData.PaypalPaymentData.Active)
                     {
                         defaultSelectedPayment = "paypal";
                     }
@@ -105,7 +111,7 @@ namespace OrderFormLogic.Export
                 resultHtml = resultHtml.Replace("<!-- JS_PAYMENT -->", jsPayment);
             }
 
-            resultHtml = resultHtml.Replace("<!-- ORDER_ID -->", FormMakerLogic.Export.ExportHelper.BoolToStr(OFProjectLogic.INSTANCE.OFModel.GenerateId));
+            resultHtml = resultHtml.Replace("<!-- ORDER_ID -->", FormMakerLogic.Export.ExportHelper.BoolToStr(OfProjectLogic.Instance.OFModel.GenerateId));
             // These run after the payment step, so they only remove markers that were not already
             // filled.
             resultHtml = resultHtml.Replace("<!-- PAYMENT -->", "");
@@ -114,17 +120,17 @@ namespace OrderFormLogic.Export
 
             // Plain text replace: every occurrence of DAFORM anywhere in the page becomes the form
             // name.
-            resultHtml = resultHtml.Replace("DAFORM", FormMakerLogic.ProjectLogic.INSTANCE.Model.FormName);
+            resultHtml = resultHtml.Replace("DAFORM", FormMakerLogic.ProjectLogic.Instance.Model.FormName);
 
             // Non-short-circuit OR, so the host is pinged even for HTML exports; online links are
             // used when exporting HTML or when the host answers.
             if (CalroTro.Network.Pinger.PingHost("formmaker-home.example") | isHtmlExport)
             { // wenn ok, dann CDN Links einbinden
-                resultHtml = resultHtml.Replace("<!--OFLinkJQuery-->", FormMakerLogic.ProjectLogic.INSTANCE.Model.LinkJQuery);
-                resultHtml = resultHtml.Replace("<!--OFLinkJQueryUI-->", FormMakerLogic.ProjectLogic.INSTANCE.Model.LinkJQueryUI);
-                resultHtml = resultHtml.Replace("<!--OFLinkJQueryUICSS-->", FormMakerLogic.ProjectLogic.INSTANCE.Model.LinkJQueryUICss);
-                resultHtml = resultHtml.Replace("<!--OFLinkW3CSS-->", FormMakerLogic.ProjectLogic.INSTANCE.Model.LinkW3CSS);
-                resultHtml = resultHtml.Replace("<!--OFLinkBootstrap-->", FormMakerLogic.ProjectLogic.INSTANCE.Model.LinkBootstrap);
+                resultHtml = resultHtml.Replace("<!--OFLinkJQuery-->", FormMakerLogic.ProjectLogic.Instance.Model.LinkJQuery);
+                resultHtml = resultHtml.Replace("<!--OFLinkJQueryUI-->", FormMakerLogic.ProjectLogic.Instance.Model.LinkJQueryUI);
+                resultHtml = resultHtml.Replace("<!--OFLinkJQueryUICSS-->", FormMakerLogic.ProjectLogic.Instance.Model.LinkJQueryUICss);
+                resultHtml = resultHtml.Replace("<!--OFLinkW3CSS-->", FormMakerLogic.ProjectLogic.Instance.Model.LinkW3CSS);
+                resultHtml = resultHtml.Replace("<!--OFLinkBootstrap-->", FormMakerLogic.ProjectLogic.Instance.Model.LinkBootstrap);
             }
             else // wenn nicht, dann lokale Links einbinden
             {
@@ -158,15 +164,17 @@ namespace OrderFormLogic.Export
 
             // The templates format prices with a comma; only a non-blank separator that differs
             // from the comma triggers rewriting.
-            if (OFProjectLogic.INSTANCE.OFModel.CustomDecimalSeperator.Trim() != ""
-                && OFProjectLogic.INSTANCE.OFModel.CustomDecimalSeperator != defDezTrenn)
+            if (OfProjectLogic.Instance.OFModel.CustomDecimalSeperator.Trim() != ""
+                && OfProjectLogic.Instance.OFModel.CustomDecimalSeperator != defDezTrenn)
             {
-                defDezTrenn = OFProjectLogic.INSTANCE.OFModel.CustomDecimalSeperator;
+                defDezTrenn = OfProjectLogic.Instance.OFModel.CustomDecimalSeperator;
 
-                // Rewrites exactly these two script patterns; any other price formatting in the
+                // Rewrites exactly these two script patterns, which CommonBestellFormExport has
+                // already given the model's decimal places; any other price formatting in the
                 // page keeps the comma.
-                resultHtml = resultHtml.Replace("toFixed(2).replace('.', ',')", "toFixed(2).replace('.', '" + defDezTrenn + "')");
-                resultHtml = resultHtml.Replace("toFixed(2).toString().replace('.', ',')", "toFixed(2).toString().replace('.', '" + defDezTrenn + "')");
+                string toFixed = "toFixed(" + OfProjectLogic.Instance.OFModel.DecimalPlace + ")";
+                resultHtml = resultHtml.Replace(toFixed + ".replace('.', ',')", toFixed + ".replace('.', '" + defDezTrenn + "')");
+                resultHtml = resultHtml.Replace(toFixed + ".toString().replace('.', ',')", toFixed + ".toString().replace('.', '" + defDezTrenn + "')");
             }
 
 
@@ -176,11 +184,11 @@ namespace OrderFormLogic.Export
         /// <summary>
         /// Saves as UTF-8 only when that encoding is selected; every other setting is saved as ISO.
         /// </summary>
-        public static void ExportToFile(string fileName, bool isHtmlExport = true)
+        public void ExportToFile(string fileName, bool isHtmlExport = true)
         {
             var resultHtml = GenerateHtml(isHtmlExport);
 
-            if (FormMakerLogic.ProjectLogic.INSTANCE.Model.Encoding == "utf-8")
+            if (string.Equals(FormMakerLogic.ProjectLogic.Instance.Model.Encoding, "utf-8", StringComparison.OrdinalIgnoreCase))
             {
                 FormMakerLogic.FileSystem.SaveFileUTF8(fileName, resultHtml);
             }

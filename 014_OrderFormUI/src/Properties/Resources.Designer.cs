@@ -790,7 +790,7 @@ namespace OrderFormUI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Form maker files (*.efm)|*.efm.
+        ///   Looks up a localized string similar to Order form files (*.dab)|*.dab.
         /// </summary>
         public static string FileFilter {
             get {

@@ -118,7 +118,7 @@ namespace OrderFormUI.ViewModels
 
     public Visibility IsLicInfoVisible
     {
-      get { return Visibility.Visible; }
+      get { return _isLicInfoVisiable; }
       set { Set(() => IsLicInfoVisible, ref _isLicInfoVisiable, value); }
     }
 

@@ -173,7 +173,7 @@ namespace OrderFormUI.ViewModels
             }
 
             string file = "help_" + lang + ".chm";
-            string helpFile = Path.Combine(GlobalFunctions.GetApplicationPath(), "res", file);
+            string helpFile = Path.Combine(CalroTro.GlobalFunctions.GetApplicationPath(), "res", file);
             if (File.Exists(helpFile))
             {
                 // A .chm file is opened through its shell file association.

@@ -193,7 +193,7 @@ namespace OrderFormUI.Views
         private void ButtonOpenScripts_OnClick(object sender, RoutedEventArgs e)
         {
             // Opens the res\frameworks folder below the application directory through the shell.
-            Process.Start(Path.Combine(GlobalFunctions.GetApplicationPath(), "res\\frameworks"));
+            Process.Start(Path.Combine(CalroTro.GlobalFunctions.GetApplicationPath(), "res\\frameworks"));
         }
 
         /// <summary>

@@ -102,16 +102,16 @@ namespace CommonFormMakerControlsWPF.ViewModels.Dialogs
             string title = Resources.FormFieldStyle_Title + ": ";
             switch (_fieldstyle.FieldStyleType)
             {
-                case FieldStyleType.Label:         
+                case FieldStyleType.RadioClassic:        
                     title += _fieldstyle.Name;
                     break;
-                case FieldStyleType.RadioButton:
+                case FieldStyleType.RadioToggleStyle:
                     title += _fieldstyle.Name;
                     break;
-                case FieldStyleType.RadioButtonActive:
+                case FieldStyleType.RadioCheckBoxes:
                     title += _fieldstyle.Name;
                     break;
-                case FieldStyleType.CheckBoxsquare:
+                case FieldStyleType.RadioAnimatedCircle:
                     title += _fieldstyle.Name;
                     break;
             }

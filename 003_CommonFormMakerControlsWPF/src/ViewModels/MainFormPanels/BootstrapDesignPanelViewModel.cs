@@ -50,16 +50,16 @@ namespace CommonFormMakerControlsWPF.ViewModels.MainFormPanels
             {
                 switch (style.FieldStyleType)
                 {
-                    case FieldStyleType.FS_CLASSIC:
+                    case FieldStyleType.RadioClassic:
                         style.PreviewImageSource = "../images/fields/radio-classic-style.png";
                         break;
-                    case FieldStyleType.FS_TOGGLE:
+                    case FieldStyleType.RadioToggleStyle:
                         style.PreviewImageSource = "../images/fields/radio-toggle-style.png";
                         break;
-                    case FieldStyleType.FS_CHECKBOX:
+                    case FieldStyleType.RadioCheckBoxes:
                         style.PreviewImageSource = "../images/fields/radio-check-box-style.png";
                         break;
-                    case FieldStyleType.FS_ANIMATEDCIRCLE:
+                    case FieldStyleType.RadioAnimatedCircle:
                         style.PreviewImageSource = "../images/fields/radio-animated-circle.png";
                         break;
                 }

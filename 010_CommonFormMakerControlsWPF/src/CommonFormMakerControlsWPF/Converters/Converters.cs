@@ -147,67 +147,67 @@ namespace CommonFormMakerControlsWPF.Converters
 
             if (field is FormMakerLogic.Model.SingleLineData && !(field is FormMakerLogic.Model.PopupSelectField))
             {
-                imgUri = "/FormMakerUI;component/images/fields/eingabe.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/eingabe.png";
             }
             if (field is FormMakerLogic.Model.PasswordData)
             {
-                imgUri = "/FormMakerUI;component/images/fields/password.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/password.png";
             }
             if (field is FormMakerLogic.Model.MultiLineData)
             {
-                imgUri = "/FormMakerUI;component/images/fields/mehrzeilig.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/mehrzeilig.png";
             }
             if (field is FormMakerLogic.Model.DropDownData)
             {
-                imgUri = "/FormMakerUI;component/images/fields/combo.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/combo.png";
             }
             if (field is FormMakerLogic.Model.CheckboxData)
             {
-                imgUri = "/FormMakerUI;component/images/fields/checkbox.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/checkbox.png";
             }
             if (field is FormMakerLogic.Model.IntermediateTextData)
             {
-                imgUri = "/FormMakerUI;component/images/fields/zwischentext.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/zwischentext.png";
             }
             if (field is FormMakerLogic.Model.RadioButtonData)
             {
-                imgUri = "/FormMakerUI;component/images/fields/radio.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/radio.png";
             }
             if (field is FormMakerLogic.Model.FileUploadData)
             {
-                imgUri = "/FormMakerUI;component/images/fields/datei.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/datei.png";
             }
             if (field is FormMakerLogic.Model.CheckboxListData)
             {
-                imgUri = "/FormMakerUI;component/images/fields/checkbox_liste.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/checkbox_liste.png";
             }
             if (field is FormMakerLogic.Model.CalendarData)
             {
-                imgUri = "/FormMakerUI;component/images/fields/cal.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/cal.png";
             }
             if (field is FormMakerLogic.Model.SignatureFieldData)
             {
-                imgUri = "/FormMakerUI;component/images/fields/signature.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/signature.png";
             }
             if (field is FormMakerLogic.Model.PopupSelectField)
             {
-                imgUri = "/FormMakerUI;component/images/fields/popup.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/popup.png";
             }
             if (field is FormMakerLogic.Model.TimeFieldData)
             {
-                imgUri = "/FormMakerUI;component/images/fields/clock.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/clock.png";
             }
             if (field is FormMakerLogic.Model.MultiColumnField)
             {
-                imgUri = "/FormMakerUI;component/images/fields/column.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/column.png";
             }
             if (field is FormMakerLogic.Model.MultiPageField)
             {
-                imgUri = "/FormMakerUI;component/images/fields/form-page.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/form-page.png";
             }
             if (field is FormMakerLogic.Model.SeparatorField)
             {
-                imgUri = "/FormMakerUI;component/images/fields/horizontal_line.png";
+                imgUri = "/CommonFormMakerControlsWPF;component/images/fields/horizontal_line.png";
             }
 
             // For unknown types (or null), DoNothing leaves the bound image as it was instead of
@@ -252,7 +252,7 @@ namespace CommonFormMakerControlsWPF.Converters
             // space and CR is dropped.
             label = label.Replace("\n", " ");
             label = label.Replace("\r", "");
-            label = CalroTro.Web.WebStringUtils.StripHtml(label);
+            label = CalroTro.Web.WebStringUtils.StripHTML(label);
             // Trimming comes last so it also removes whitespace left over from stripping the HTML.
             label = label.Trim();
 

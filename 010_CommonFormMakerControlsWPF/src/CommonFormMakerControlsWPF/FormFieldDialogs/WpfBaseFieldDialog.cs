@@ -1,7 +1,7 @@
 using CommonFormMakerControlsWPF.ViewModels.FormFieldsDialogs;
 using System.Windows;
 
-namespace CommonFormMakerControlsWPF.FormFieldDialogs
+namespace CommonFormMakerControlsWPF.FormFieldDialogs._Basics
 {
     /// <summary>
     /// Base class for field dialogs whose XAML defines a "ViewModel" resource of type

@@ -14,9 +14,9 @@ namespace CommonFormMakerControlsWPF.MainFormPanels
 
         private void ComboFormType_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            // Only warns when Standard is chosen while one or more multi-page fields exist. The
-            // selection is kept, not reverted.
-            if (ViewModel.Model.ComboFormType == FormTypes.Standard && ModelHelper.NumberOfMultiPageFields() >= 1)
+            // Only warns when Standard (form type 0) is chosen while one or more multi-page fields
+            // exist. The selection is kept, not reverted.
+            if (ViewModel.Model.ComboFormType == 0 && ModelHelper.NumberOfMultiPageFields() >= 1)
             {
                 string message = Properties.Resources.Message_NotCompatibleWithStandardForm;
                 string caption = Properties.Resources.MessageBox_Title_Hint;

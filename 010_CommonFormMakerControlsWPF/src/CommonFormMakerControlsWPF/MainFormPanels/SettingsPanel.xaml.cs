@@ -3,7 +3,7 @@ using CommonFormMakerControlsWPF.ViewModels;
 using CommonFormMakerControlsWPF.ViewModels.MainFormPanels;
 using LandaBex.Common;
 using DALicencing.LicenceLogic;
-using CalroTro.Mvvm;
+using GalaSoft.MvvmLight.Messaging;
 using FormMakerLogic;
 using FormMakerLogic.Placeholder;
 using System.ComponentModel;

@@ -56,7 +56,7 @@ namespace FormMakerUI.Converters
                 return DependencyProperty.UnsetValue;
 
             // Only a checked button writes back, setting the source to the parameter's member.
-            return Enum.Parse(targetType, parameterString);
+            return true.Equals(value) ? Enum.Parse(targetType, parameterString) : Binding.DoNothing;
         }
     }
 

@@ -1,4 +1,4 @@
-using CalroTro.Mvvm;
+using GalaSoft.MvvmLight;
 using FormMakerLogic;
 using FormMakerLogic.Model;
 

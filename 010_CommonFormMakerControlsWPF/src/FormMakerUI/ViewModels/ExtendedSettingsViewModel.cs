@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq.Expressions;
 using System.Windows.Input;
 using CalroTro;
-using CalroTro.Mvvm;
+using GalaSoft.MvvmLight.CommandWpf;
 using FormMakerLogic;
 
 namespace FormMakerUI.ViewModels
@@ -26,7 +26,7 @@ namespace FormMakerUI.ViewModels
             // if that folder does not exist.
             CommandOpenScriptFolder = new RelayCommand(() =>
             {
-                Process.Start(Path.Combine(GlobalFunctions.GetApplicationPath(), @"res\frameworks"));
+                Process.Start(Path.Combine(CalroTro.GlobalFunctions.GetApplicationPath(), @"res\frameworks"));
             });
 
             // This writes the current script and CSS links to the app-wide settings as defaults

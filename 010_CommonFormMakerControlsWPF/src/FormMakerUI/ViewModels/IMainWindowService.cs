@@ -20,6 +20,7 @@ namespace FormMakerUI.ViewModels
         /// </summary>
         bool? ExportDialog(string fileName, out string targetFileName);
         void OpenExtendedDialog();
+        void OpenExportWizard();
         void ShowMessageLimitedExport();
 
         bool ShowWarningRemoveLicence();

@@ -1,7 +1,8 @@
 using CommonFormMakerControlsWPF.Messages;
 using DALicencing.LicenceLogic;
 using CalroTro;
-using CalroTro.Mvvm;
+using GalaSoft.MvvmLight.CommandWpf;
+using GalaSoft.MvvmLight.Messaging;
 using FormMakerLogic;
 using FormMakerLogic.Export;
 using FormMakerLogic.Model;
@@ -267,7 +268,7 @@ namespace FormMakerUI.ViewModels
         /// </summary>
         private void CopyHtmlAction()
         {
-            ClipboardHelper.CopyToClipboard(Exporter.Instance.GenerateHtml(true));
+            LanleBex.DAClipboard.CopyToClipboard(Exporter.Instance.GenerateHtml(true));
             MainWindowService.ShowInfoMessage(FormMakerUI.Properties.Resources.MainForm_txtMainFrmCopyToClipboard1, CommonRes.Information);
         }
 
@@ -552,6 +553,7 @@ namespace FormMakerUI.ViewModels
 
         public void ExportWizard()
         {
+            MainWindowService.OpenExportWizard();
         }
 
         public UpdaterData GetUpdateData()

@@ -1,6 +1,7 @@
 using System.Linq.Expressions;
 using System.Windows.Input;
-using CalroTro.Mvvm;
+using GalaSoft.MvvmLight;
+using GalaSoft.MvvmLight.CommandWpf;
 using FormMakerLogic;
 
 namespace FormMakerUI.ViewModels

@@ -59,7 +59,9 @@ namespace FormMakerWPF.Wizards.StartWizard
         {
             BitmapImage logo = new BitmapImage();
             logo.BeginInit();
-            logo.UriSource = new System.Uri(loc, System.UriKind.Relative);
+            // Named with this assembly: the window also opens from FormMaker's Windows Forms program,
+            // where "/Images/..." would be looked up in FormMaker.exe.
+            logo.UriSource = new System.Uri("/FormMakerWPF;component" + loc, System.UriKind.Relative);
             logo.EndInit();
             return logo;
         }

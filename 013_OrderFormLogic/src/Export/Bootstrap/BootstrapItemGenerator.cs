@@ -20,7 +20,7 @@ namespace OrderFormLogic.Export.Bootstrap
 
         public override string GenerateHtml()
         {
-            OFDataModel om = OFProjectLogic.INSTANCE.OFModel;
+            OFDataModel om = OfProjectLogic.Instance.OFModel;
             string html = "";
 
             // Artikelbezeichnung und Beschreibung
@@ -85,7 +85,7 @@ namespace OrderFormLogic.Export.Bootstrap
                 html += "      <div class=\"text-muted\"></div>" + Environment.NewLine;
             }
 
-            if (_itemField.ArtikelTyp == ItemField.ItemType.EINGABEFELDER)
+            if (_itemField.ArtikelTyp == ItemField.ItemType.NONE)
             {
                 // The quantity starts at 0, so a new form shows a total of zero for each quantity
                 // row.
@@ -121,7 +121,7 @@ namespace OrderFormLogic.Export.Bootstrap
 
             // Quantity and checkbox rows begin with a total of zero because nothing is ordered
             // yet.
-            if (_itemField.ArtikelTyp == ItemField.ItemType.EINGABEFELDER || _itemField.ArtikelTyp == ItemField.ItemType.CHECKBOX)
+            if (_itemField.ArtikelTyp == ItemField.ItemType.NONE || _itemField.ArtikelTyp == ItemField.ItemType.CHECKBOX)
             {
                 html += "      <input name=\"b_ges" + _index.ToString() + "\" type=\"text\" id=\"b_ges" + _index.ToString() + "\" value=\"" + NumberFormatter.FormatPrice(decimal.Zero) + "\" size=\"10\" readonly class=\"preis\">&nbsp;" + om.EdtWaehrung + Environment.NewLine;
             }

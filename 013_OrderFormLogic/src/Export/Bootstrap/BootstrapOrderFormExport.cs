@@ -19,8 +19,8 @@ namespace OrderFormLogic.Export.Bootstrap
 
         public override string GenerateCode(string templateFile)
         {
-            OFDataModel om = OFProjectLogic.INSTANCE.OFModel;
-            _version = "4.8.4";
+            OFDataModel om = OfProjectLogic.Instance.OFModel;
+            Version = "4.8.4";
             string html = base.GenerateCode(templateFile);
    
             CommonBestellFormExport commonExport = new CommonBestellFormExport();
@@ -61,12 +61,11 @@ namespace OrderFormLogic.Export.Bootstrap
 
         string ResponsiveOptimization(string html)
         {
-            switch (OFProjectLogic.INSTANCE.Model.BootstrapData.ResponsiveOptimization)
+            switch (OfProjectLogic.Instance.Model.BootstrapData.ResponsiveOptimization)
             {
                 case 0:
-                    // With setting 0, col-sm-6 becomes col-sm6, which no longer matches the
-                    // Bootstrap column class.
-                    html = html.Replace("col-sm-", "col-sm");
+                    // With setting 0 the columns keep their widths on every screen size.
+                    html = html.Replace("col-sm-", "col-");
                     break;
                 case 1:
                     html = html.Replace("col-sm-", "col-md-");
@@ -83,7 +82,7 @@ namespace OrderFormLogic.Export.Bootstrap
 
         public override string GenerateCSS()
         {
-            OFDataModel om = OFProjectLogic.INSTANCE.OFModel;
+            OFDataModel om = OfProjectLogic.Instance.OFModel;
             string sheet = base.GenerateCSS();
             return sheet;
         }

@@ -39,7 +39,7 @@ namespace OrderFormLogic.Export.CommonExport
 
             // With a quantity, the unit price is the base price plus option surcharges, and the
             // total is quantity times that.
-            if (_itemField.ArtikelTyp == ItemField.ItemType.EINGABEFELDER)
+            if (_itemField.ArtikelTyp == ItemField.ItemType.NONE)
             {
                 // Input above the maximum is clamped to it in the browser before being parsed.
                 if (_itemField.MaxAmountEnabled)
@@ -123,7 +123,7 @@ namespace OrderFormLogic.Export.CommonExport
 
                 js += "        document.DAFORM.b_einz_ges" + _index.ToString() + ".value = gesamt.toFixed(2).replace('.', ',');" + Environment.NewLine;
                 // An unchecked box contributes nothing to the total.
-                js += "        document.DAFORM.b_ges" + _index.ToString() + ".value = \"0,00\";" + Environment.NewLine;
+                js += "        document.DAFORM.b_ges" + _index.ToString() + ".value = \"" + NumberFormatter.FormatPrice(0) + "\";" + Environment.NewLine;
 
                 js += "      }" + Environment.NewLine;
             }

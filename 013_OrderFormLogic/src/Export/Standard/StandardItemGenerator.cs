@@ -72,7 +72,7 @@ namespace OrderFormLogic.Export.Standard
             code += "        <table border=\"0\" cellspacing=\"0\" cellpadding=\"0\">" + Environment.NewLine;
             code += "        <tr><td>" + Environment.NewLine;
             code += "          <input name=\"b_einz_ges" + _index.ToString() + "\" type=\"text\" id=\"b_einz_ges" + _index.ToString() + "\" value=\"" + NumberFormatter.FormatPrice(_itemField.Preis) + "\" size=\"10\" " + " readonly class=\"preis\">" + Environment.NewLine;
-            code += "        </td><td>&nbsp;" + OFProjectLogic.INSTANCE.OFModel.EdtWaehrung + "</td>" + Environment.NewLine;
+            code += "        </td><td>&nbsp;" + OfProjectLogic.Instance.OFModel.EdtWaehrung + "</td>" + Environment.NewLine;
             code += "        </tr></table>" + Environment.NewLine;
             code += "    </td>" + Environment.NewLine;
 
@@ -93,7 +93,7 @@ namespace OrderFormLogic.Export.Standard
             }
 
 
-            code += "        </td><td>&nbsp;" + OFProjectLogic.INSTANCE.OFModel.EdtWaehrung + "</td>" + Environment.NewLine;
+            code += "        </td><td>&nbsp;" + OfProjectLogic.Instance.OFModel.EdtWaehrung + "</td>" + Environment.NewLine;
             code += "        </tr></table>" + Environment.NewLine;
             code += "        </td>" + Environment.NewLine;
             code += "  </tr>" + Environment.NewLine;

@@ -14,9 +14,9 @@ namespace OrderFormLogic.Export.Standard
         /// </summary>
         public override string GenerateCode(string templateFile)
         {
-            var m = OFProjectLogic.INSTANCE.OFModel;
+            var m = OfProjectLogic.Instance.OFModel;
 
-            _version = "4.8.4";
+            Version = "4.8.4";
 
             string html = base.GenerateCode(templateFile);
 
@@ -58,7 +58,7 @@ namespace OrderFormLogic.Export.Standard
 
         public override string GenerateCSS()
         {
-            var m = OFProjectLogic.INSTANCE.OFModel;
+            var m = OfProjectLogic.Instance.OFModel;
 
             string css = base.GenerateCSS();
 

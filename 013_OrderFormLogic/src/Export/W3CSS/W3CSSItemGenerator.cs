@@ -19,7 +19,7 @@ namespace OrderFormLogic.Export.W3CSS
         /// </summary>
         public override string GenerateHtml()
         {
-            var m = OFProjectLogic.INSTANCE.OFModel;
+            var m = OfProjectLogic.Instance.OFModel;
 
             string code = "";
 

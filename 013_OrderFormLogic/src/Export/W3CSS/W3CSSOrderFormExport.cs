@@ -16,9 +16,9 @@ namespace OrderFormLogic.Export.W3CSS
         /// </summary>
         public override string GenerateCode(string templateFile)
         {
-            var m = OFProjectLogic.INSTANCE.OFModel;
+            var m = OfProjectLogic.Instance.OFModel;
 
-            _version = "4.8.4";
+            Version = "4.8.4";
 
             string html = base.GenerateCode(templateFile);
 
@@ -80,7 +80,7 @@ namespace OrderFormLogic.Export.W3CSS
 
         public override string GenerateCSS()
         {
-            var m = OFProjectLogic.INSTANCE.OFModel;
+            var m = OfProjectLogic.Instance.OFModel;
 
 
 

@@ -5,6 +5,8 @@ namespace OrderFormLogic.Model.Options
 {
     public class SelectOption : AOption
     {
+        public bool IsRadio { get; set; }
+
         /// <summary>
         /// Copies label and default value into a new instance.
         /// </summary>
@@ -14,6 +16,7 @@ namespace OrderFormLogic.Model.Options
             {
                 NameLabel = this.NameLabel,
                 DefaultValue = this.DefaultValue,
+                IsRadio = this.IsRadio,
             };
         }
 
@@ -24,6 +27,7 @@ namespace OrderFormLogic.Model.Options
         {
             _nameLabel = LoadSaveLogic.GetNode(n, "beschriftung", "");
             _defaultValue = LoadSaveLogic.GetNode(n, "defaultWert", "");
+            IsRadio = LoadSaveLogic.GetNode(n, "radio", false);
         }
 
         /// <summary>
@@ -33,6 +37,7 @@ namespace OrderFormLogic.Model.Options
         {
             LoadSaveLogic.AddElement(doc, n, "beschriftung", _nameLabel);
             LoadSaveLogic.AddElement(doc, n, "defaultWert", _defaultValue);
+            LoadSaveLogic.AddElement(doc, n, "radio", IsRadio);
             LoadSaveLogic.AddElement(doc, n, "typ", "Select");
         }
     }

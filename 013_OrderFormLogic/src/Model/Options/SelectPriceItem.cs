@@ -1,5 +1,4 @@
 using FormMakerLogic;
-using Resources;
 
 namespace OrderFormLogic.Model.Options
 {

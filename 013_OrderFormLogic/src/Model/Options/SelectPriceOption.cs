@@ -1,7 +1,6 @@
-using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Xml;
 using FormMakerLogic;
-using Resources;
 
 namespace OrderFormLogic.Model.Options
 {
@@ -10,9 +9,11 @@ namespace OrderFormLogic.Model.Options
     /// </summary>
     public class SelectPriceOption : AOption
     {
-        private List<SelectPriceItem> _items = new List<SelectPriceItem>();
+        private ObservableCollection<SelectPriceItem> _items = new ObservableCollection<SelectPriceItem>();
 
-        public List<SelectPriceItem> Items { get => _items; set => _items = value; }
+        public ObservableCollection<SelectPriceItem> Items { get => _items; set => _items = value; }
+
+        public bool IsRadio { get; set; }
 
         /// <summary>
         /// Items are copied one by one so the copy does not share item objects with the original.
@@ -22,6 +23,7 @@ namespace OrderFormLogic.Model.Options
             SelectPriceOption op = new SelectPriceOption();
             op.DefaultValue = DefaultValue;
             op.NameLabel = NameLabel;
+            op.IsRadio = IsRadio;
             foreach (var item in _items)
             {
                 var tmp = new SelectPriceItem();
@@ -39,6 +41,7 @@ namespace OrderFormLogic.Model.Options
         public override void Load(XmlNode n)
         {
             _nameLabel = LoadSaveLogic.GetNode(n, "beschriftung", "");
+            IsRadio = LoadSaveLogic.GetNode(n, "radio", false);
             var itemsList = n.SelectNodes("elements/element");
 
             foreach (XmlNode nsNode in itemsList)
@@ -68,6 +71,7 @@ namespace OrderFormLogic.Model.Options
                 LoadSaveLogic.AddElement(doc, itemElem, "preis", NumberFormatter.ConvertPriceToString(item.Price));
             }
 
+            LoadSaveLogic.AddElement(doc, n, "radio", IsRadio);
             LoadSaveLogic.AddElement(doc, n, "typ", "Price");
         }
     }

@@ -21,12 +21,12 @@ namespace OrderFormLogic.Model.Payment
 
         private string _mandateReference= "";
 
-        public string CreditorInformation { get => _creditorInformation; set { _creditorInformation = value; OFProjectLogic.INSTANCE.Dirty = true; } }
-        public string AccountHolder { get => _accountHolder; set { _accountHolder = value; OFProjectLogic.INSTANCE.Dirty = true; } }
-        public string Iban { get => _iban; set { _iban = value; OFProjectLogic.INSTANCE.Dirty = true; } }
-        public string Bic { get => _bic; set { _bic = value; OFProjectLogic.INSTANCE.Dirty = true; } }
-        public string CreditorIdentifier { get => _creditorIdentifier; set { _creditorIdentifier = value; OFProjectLogic.INSTANCE.Dirty = true; } }
-        public string MandateReference { get => _mandateReference; set { _mandateReference = value; OFProjectLogic.INSTANCE.Dirty = true; } }
+        public string CreditorInformation { get => _creditorInformation; set { _creditorInformation = value; OfProjectLogic.Instance.Dirty = true; } }
+        public string AccountHolder { get => _accountHolder; set { _accountHolder = value; OfProjectLogic.Instance.Dirty = true; } }
+        public string Iban { get => _iban; set { _iban = value; OfProjectLogic.Instance.Dirty = true; } }
+        public string Bic { get => _bic; set { _bic = value; OfProjectLogic.Instance.Dirty = true; } }
+        public string CreditorIdentifier { get => _creditorIdentifier; set { _creditorIdentifier = value; OfProjectLogic.Instance.Dirty = true; } }
+        public string MandateReference { get => _mandateReference; set { _mandateReference = value; OfProjectLogic.Instance.Dirty = true; } }
 
         /// <summary>
         /// Resets through the fields, not the setters, so a reset does not mark the project dirty.

@@ -16,6 +16,7 @@ namespace OrderFormUI.Views.MainFormPanels
             // The view model comes from the XAML resources, so it exists only after
             // InitializeComponent; it calls back into this panel to show dialogs.
             ViewModel.DialogService = this;
+            FormMakerLogic.ProjectLogic.Instance.Listeners.Add(this);
         }
 
         public override void Update(FormMakerLogic.ProjectLogic.NotificationType type, object obj)

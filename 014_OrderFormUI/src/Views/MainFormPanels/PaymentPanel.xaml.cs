@@ -5,7 +5,6 @@ using OrderFormUI.ViewModels.MainFormPanels.PaymentPanel;
 using System.Windows;
 using System.Windows.Controls;
 using CalroTro;
-using Telerik.Windows.Data;
 
 namespace OrderFormUI.Views.MainFormPanels
 {

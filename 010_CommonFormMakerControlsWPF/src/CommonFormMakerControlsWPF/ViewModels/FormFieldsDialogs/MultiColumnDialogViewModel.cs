@@ -2,7 +2,8 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
 using CommonFormMakerControlsWPF.Properties;
-using CalroTro.Mvvm;
+using GalaSoft.MvvmLight;
+using GalaSoft.MvvmLight.CommandWpf;
 using FormMakerLogic.Model;
 
 namespace CommonFormMakerControlsWPF.ViewModels.FormFieldsDialogs

@@ -1,6 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Windows.Input;
-using CalroTro.Mvvm;
+using GalaSoft.MvvmLight.CommandWpf;
 using FormMakerLogic.Model;
 
 namespace CommonFormMakerControlsWPF.ViewModels.FormFieldsDialogs

@@ -1,7 +1,6 @@
 using CommonFormMakerControlsWPF.Messages;
-using CommonFormMakerControlsWPF.Usercontrols.LabelOptions;
 using CommonFormMakerControlsWPF.ViewModels.MainFormPanels;
-using CalroTro.Mvvm;
+using GalaSoft.MvvmLight;
 using FormMakerLogic.Model;
 
 namespace FormMakerUI.ViewModels.MainFormPanels

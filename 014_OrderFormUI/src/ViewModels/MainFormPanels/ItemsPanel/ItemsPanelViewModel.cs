@@ -85,6 +85,7 @@ namespace OrderFormUI.ViewModels.MainFormPanels.ItemsPanel
             // Inserting at the original's index puts the copy above it and shifts the original
             // down one.
             ItemList.Insert(index, duplicate);
+            OfProjectLogic.Instance.Dirty = true;
         }
 
         private bool IsMultipleSelected()
@@ -176,8 +177,8 @@ namespace OrderFormUI.ViewModels.MainFormPanels.ItemsPanel
             // The last item cannot move down. MoveItemUpAction likewise stops at index 0.
             if (index == ItemList.Count - 1) return;
             var nextIndex = index + 1;
-            SelectedItem = ItemList[nextIndex];
             ItemList.Swap(index, nextIndex);
+            SelectedItem = ItemList[nextIndex];
             OfProjectLogic.Instance.Dirty = true;
         }
 
@@ -219,7 +220,11 @@ namespace OrderFormUI.ViewModels.MainFormPanels.ItemsPanel
             {
                 var field = DialogService?.EditItem(_selectedItem);
                 // A null result from the dialog leaves the list unchanged.
-                if (field != null) ItemList.Replace(_selectedItem, field);
+                if (field != null)
+                {
+                    ItemList.Replace(_selectedItem, field);
+                    OfProjectLogic.Instance.Dirty = true;
+                }
             }
         }
     }

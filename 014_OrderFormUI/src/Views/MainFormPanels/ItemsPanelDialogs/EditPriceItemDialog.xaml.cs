@@ -31,6 +31,7 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
 
         private void ButtonOk_OnClick(object sender, RoutedEventArgs e)
         {
+            if (!DoValidation()) return;
             DialogResult = true;
             Close();
         }

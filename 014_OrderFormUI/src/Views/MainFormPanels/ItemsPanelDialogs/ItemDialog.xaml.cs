@@ -148,6 +148,9 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
 
         private void ButtonOk_OnClick(object sender, RoutedEventArgs e)
         {
+            // Checked before DialogResult is set: a close cancelled by the check in Closing resets
+            // DialogResult, and the Close below would then end the dialog as cancelled.
+            if (!this.DoValidation()) return;
             this.DialogResult = true;
             this.Close();
         }
@@ -156,7 +159,7 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
         {
             // Only an exactly empty name is rejected; a name made of spaces passes.
             if (this.edtName.Text == "") {
-                this.DisplayError(Resources.ArticleDlg_PleaseEnterAName);
+                this.DisplayError(Properties.Resources.ArticleDlg_PleaseEnterAName);
                 this.edtName.Focus();
                 return false;
             }
@@ -166,14 +169,14 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
 
             //Validation for price
             if (!vld.IsValidNumber(this.edtPreis.Text)) {
-                this.DisplayError(Resources.ArticleDlg_PriceMustBeANumber);
+                this.DisplayError(Properties.Resources.ArticleDlg_PriceMustBeANumber);
                 this.edtPreis.Focus();
                 return false;
             }
          
             //Validation for vat
             if (!vld.IsValidNumber(this.cboMwst.Text)) {
-                this.DisplayError(Resources.ArticleDlg_InvalidValueForVAT);
+                this.DisplayError(Properties.Resources.ArticleDlg_InvalidValueForVAT);
                 this.cboMwst.Focus();
                 return false;
             }
@@ -205,7 +208,7 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
             // Only the Cancel button sets _isCancel, so the confirmation appears for that button
             // alone. Closing from the title bar discards changes without asking.
             if (this._isCancel) {
-                if (MessageBox.Show(Resources.ArticleDlg_CloseAndCancel, CalroTro.CommonRes.Question,
+                if (MessageBox.Show(Properties.Resources.ArticleDlg_CloseAndCancel, CalroTro.CommonRes.Question,
                          MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No) {
                     e.Cancel = true;
                 }
@@ -214,8 +217,8 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
 
         private void CboType_OnSelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
         {
-            // Index 0 is "Item". "Other" and no selection (-1) hide the max-amount controls, but
-            // their values are still saved by FormToModel.
+            // Index 0 is the standard (quantity) item. The other types and no selection (-1) hide
+            // the max-amount controls, but their values are still saved by FormToModel.
             if (this.cboType.SelectedIndex == 0) {
                 this.maxAmount.Visibility = Visibility.Visible;
                 this.chkMaxItems.Visibility = Visibility.Visible;
@@ -260,6 +263,7 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
             if (res == true) {
                 var opt = dlg.Option;
                 this._field.Optionen.Add(opt);
+                this.GridOptions.Items.Refresh();
             }
         }
 
@@ -273,6 +277,7 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
             if (res == true) {
                 var opt = dlg.Option;
                 this._field.Optionen.Add(opt);
+                this.GridOptions.Items.Refresh();
             }
         }
 
@@ -286,6 +291,7 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
             if (res == true) {
                 var opt = dlg.Option;
                 this._field.Optionen.Add(opt);
+                this.GridOptions.Items.Refresh();
             }
         }
 
@@ -318,6 +324,7 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
                     int idxNew = this.Field.Optionen.IndexOf(opt);
                     this.Field.Optionen.RemoveAt(idxNew);
                     this.Field.Optionen.Insert(idxNew, optNew);
+                    this.GridOptions.Items.Refresh();
                     this.SelectedOption = this.Field.Optionen[idxNew];
                 }
             }
@@ -335,6 +342,7 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
                     int idxNew = this.Field.Optionen.IndexOf(opt);
                     this.Field.Optionen.RemoveAt(idxNew);
                     this.Field.Optionen.Insert(idxNew, optNew);
+                    this.GridOptions.Items.Refresh();
                     this.SelectedOption = this.Field.Optionen[idxNew];
                 }
             }
@@ -352,6 +360,7 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
                     int idxNew = this.Field.Optionen.IndexOf(opt);
                     this.Field.Optionen.RemoveAt(idxNew);
                     this.Field.Optionen.Insert(idxNew, optNew);
+                    this.GridOptions.Items.Refresh();
                     this.SelectedOption = this.Field.Optionen[idxNew];
                 }
             }
@@ -363,9 +372,10 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
                 return;
             }
 
-            if (MessageBox.Show(Resources.ArticleDlg_DeleteOption, CalroTro.CommonRes.Question,
+            if (MessageBox.Show(Properties.Resources.ArticleDlg_DeleteOption, CalroTro.CommonRes.Question,
                      MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes) {
                 this.Field.Optionen.Remove(this.SelectedOption);
+                this.GridOptions.Items.Refresh();
                 // The removed option must not stay selected, or Edit, Up and Down would look it up
                 // in a list that no longer holds it.
                 this.SelectedOption = null;
@@ -393,6 +403,7 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
             }
 
             this.Field.Optionen.Swap(idx, idx - 1);
+            this.GridOptions.Items.Refresh();
             this.SelectedOption = this.Field.Optionen[idx - 1];
         }
 
@@ -409,6 +420,7 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
             }
 
             this.Field.Optionen.Swap(idx, idx + 1);
+            this.GridOptions.Items.Refresh();
             this.SelectedOption = this.Field.Optionen[idx + 1];
         }
         #endregion

@@ -67,6 +67,7 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
                 if (DoValidation() == false)
                 {
                     e.Cancel = true;
+                    return;
                 }
 
                 Option.NameLabel = EdtName.Text;

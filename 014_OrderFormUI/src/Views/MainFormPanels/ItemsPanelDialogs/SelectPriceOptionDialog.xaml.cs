@@ -81,6 +81,7 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
         private void ModelToForm()
         {
             EdtLabel.Text = Option.NameLabel;
+            GridOptions.ItemsSource = Option.Items;
             if (Option.IsRadio)
             {
                 // Index 1 is the "Radio" entry and 0 is "Checkbox", in the order the combo box
@@ -190,6 +191,7 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
             {
                 SelectedItem.Name = dlg.Item.Name;
                 SelectedItem.Price = dlg.Item.Price;
+                GridOptions.Items.Refresh();
             }
         }
 

@@ -1,8 +1,7 @@
-using CalroTro.Mvvm;
+using GalaSoft.MvvmLight;
+using GalaSoft.MvvmLight.CommandWpf;
 using System.ComponentModel;
 using CommonFormMakerControlsWPF.ViewModels.Dialogs;
-using FormMakerUI.ViewModels.Wizards.EmailSender;
-using FormMakerUI.Views.Wizards.EmailSender;
 using FormMakerUI.Views.Wizards.StartWizard;
 using FormMakerUI.Properties;
 using CalroTro.Web;
