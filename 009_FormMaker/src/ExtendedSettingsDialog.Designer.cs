@@ -38,15 +38,15 @@ namespace FormMaker
             this.chkIP = new System.Windows.Forms.CheckBox();
             this.chkMailFelder = new System.Windows.Forms.CheckBox();
             this.tabPageTemplateStandard = new System.Windows.Forms.TabPage();
-            this.memoStandard = new HtmlSourceEditor.Editor();
+            this.memoStandard = new LandaBex.Web.HtmlSourceEditor();
             this.labelHintTemplate = new System.Windows.Forms.Label();
             this.buttonResetStandard = new System.Windows.Forms.Button();
             this.tabPageBootstrap = new System.Windows.Forms.TabPage();
-            this.memoBootstrap = new HtmlSourceEditor.Editor();
+            this.memoBootstrap = new LandaBex.Web.HtmlSourceEditor();
             this.labelHintBootstrap = new System.Windows.Forms.Label();
             this.buttonResetBootstrap = new System.Windows.Forms.Button();
             this.tabPageW3CSS = new System.Windows.Forms.TabPage();
-            this.memoW3CSS = new HtmlSourceEditor.Editor();
+            this.memoW3CSS = new LandaBex.Web.HtmlSourceEditor();
             this.label1 = new System.Windows.Forms.Label();
             this.buttonResetW3CSS = new System.Windows.Forms.Button();
             this.tabExternalLinks = new System.Windows.Forms.TabPage();
@@ -67,9 +67,9 @@ namespace FormMaker
             this.cboBootstrap = new System.Windows.Forms.ComboBox();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.groupFoot = new System.Windows.Forms.GroupBox();
-            this.edtFootArea = new HtmlSourceEditor.Editor();
+            this.edtFootArea = new LandaBex.Web.HtmlSourceEditor();
             this.groupHead = new System.Windows.Forms.GroupBox();
-            this.edtHeadArea = new HtmlSourceEditor.Editor();
+            this.edtHeadArea = new LandaBex.Web.HtmlSourceEditor();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.buttonOK = new System.Windows.Forms.Button();
             this.tabControl.SuspendLayout();
@@ -568,11 +568,11 @@ namespace FormMaker
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.GroupBox groupFoot;
         private System.Windows.Forms.GroupBox groupHead;
-        private HtmlSourceEditor.Editor memoStandard;
-        private HtmlSourceEditor.Editor memoBootstrap;
-        private HtmlSourceEditor.Editor memoW3CSS;
-        private HtmlSourceEditor.Editor edtFootArea;
-        private HtmlSourceEditor.Editor edtHeadArea;
+        private LandaBex.Web.HtmlSourceEditor memoStandard;
+        private LandaBex.Web.HtmlSourceEditor memoBootstrap;
+        private LandaBex.Web.HtmlSourceEditor memoW3CSS;
+        private LandaBex.Web.HtmlSourceEditor edtFootArea;
+        private LandaBex.Web.HtmlSourceEditor edtHeadArea;
         private System.Windows.Forms.CheckBox chkAttachAsPdf;
     }
 }

@@ -18,19 +18,19 @@ namespace FormMaker
             InitializeComponent();
 
 
-            memoStandard.Text = ProjectLogic.INSTANCE.GetStandardDefaultTemplate();
-            memoBootstrap.Text = ProjectLogic.INSTANCE.GetBootstrapDefaultTemplate();
-            memoW3CSS.Text = ProjectLogic.INSTANCE.GetW3CSSDefaultTemplate();
+            memoStandard.SetContent(ProjectLogic.Instance.GetStandardDefaultTemplate());
+            memoBootstrap.SetContent(ProjectLogic.Instance.GetBootstrapDefaultTemplate());
+            memoW3CSS.SetContent(ProjectLogic.Instance.GetW3CSSDefaultTemplate());
             
             // remember the default templates to check whether user has changed the values
-            standardDefault = memoStandard.Text;
-            standardBootstrap = memoBootstrap.Text;
-            standardW3CSS = memoW3CSS.Text;
+            standardDefault = memoStandard.GetContent();
+            standardBootstrap = memoBootstrap.GetContent();
+            standardW3CSS = memoW3CSS.GetContent();
             // ModelToForm refills all three editors, so clearing them here only drops the baseline
             // text.
-            memoStandard.Text = "";
-            memoBootstrap.Text = "";
-            memoW3CSS.Text = "";
+            memoStandard.SetContent("");
+            memoBootstrap.SetContent("");
+            memoW3CSS.SetContent("");
 
             
 
@@ -39,7 +39,7 @@ namespace FormMaker
 
         private void ModelToForm()
         {
-            var model = ProjectLogic.INSTANCE.Model;
+            var model = ProjectLogic.Instance.Model;
             chkMailFelder.Checked = model.Kopie_absender;
             chkIP.Checked = model.Ip_informationen;
             chkEmptyFields.Checked = model.Hide_empty_fields;
@@ -56,33 +56,33 @@ namespace FormMaker
             // shown for editing instead of a blank editor.
             if(model.HtmlTemplate == "")
             {
-                memoStandard.Text = ProjectLogic.INSTANCE.GetStandardDefaultTemplate();
+                memoStandard.SetContent(ProjectLogic.Instance.GetStandardDefaultTemplate());
             }
             else
             {
-                memoStandard.Text = model.HtmlTemplate;
+                memoStandard.SetContent(model.HtmlTemplate);
             }
 
             if (model.HtmlTemplateBootstrap == "")
             {
-                memoBootstrap.Text = ProjectLogic.INSTANCE.GetBootstrapDefaultTemplate();
+                memoBootstrap.SetContent(ProjectLogic.Instance.GetBootstrapDefaultTemplate());
             }
             else
             {
-                memoBootstrap.Text = model.HtmlTemplateBootstrap;
+                memoBootstrap.SetContent(model.HtmlTemplateBootstrap);
             }
 
-            if (model.W3cssData.HtmlTemplateW3CSS == "")
+            if (model.W3cssData.HtmlTemplateW3Css == "")
             {
-                memoW3CSS.Text = ProjectLogic.INSTANCE.GetW3CSSDefaultTemplate();
+                memoW3CSS.SetContent(ProjectLogic.Instance.GetW3CSSDefaultTemplate());
             }
             else
             {
-                memoW3CSS.Text = model.W3cssData.HtmlTemplateW3CSS;
+                memoW3CSS.SetContent(model.W3cssData.HtmlTemplateW3Css);
             }
             
-            edtFootArea.Text = model.FootCode;
-            edtHeadArea.Text = model.HeadCode;
+            edtFootArea.SetContent(model.FootCode);
+            edtHeadArea.SetContent(model.HeadCode);
 
             cboBootstrap.Text = model.LinkBootstrap;
             cboJQuery.Text = model.LinkJQuery;
@@ -99,7 +99,7 @@ namespace FormMaker
         /// </summary>
         private void FormToModel()
         {
-            var model = ProjectLogic.INSTANCE.Model;
+            var model = ProjectLogic.Instance.Model;
             
             model.Kopie_absender = chkMailFelder.Checked;
             model.Ip_informationen = chkIP.Checked;
@@ -112,35 +112,35 @@ namespace FormMaker
 
             // A template equal to the default is stored as "", so the form keeps following the
             // default if it changes later. Pressing Reset and then OK therefore also stores "".
-            if (standardDefault != memoStandard.Text)
+            if (standardDefault != memoStandard.GetContent())
             {
-                model.HtmlTemplate = memoStandard.Text;
+                model.HtmlTemplate = memoStandard.GetContent();
             }
             else
             {
                 model.HtmlTemplate = "";
             }
 
-            if (standardBootstrap != memoBootstrap.Text)
+            if (standardBootstrap != memoBootstrap.GetContent())
             {
-                model.HtmlTemplateBootstrap = memoBootstrap.Text;
+                model.HtmlTemplateBootstrap = memoBootstrap.GetContent();
             }
             else
             {
                 model.HtmlTemplateBootstrap = "";
             }
 
-            if (standardW3CSS != memoW3CSS.Text)
+            if (standardW3CSS != memoW3CSS.GetContent())
             {
-                model.W3cssData.HtmlTemplateW3CSS = memoW3CSS.Text;
+                model.W3cssData.HtmlTemplateW3Css = memoW3CSS.GetContent();
             }
             else
             {
-                model.W3cssData.HtmlTemplateW3CSS = "";
+                model.W3cssData.HtmlTemplateW3Css = "";
             }
             
-            model.FootCode = edtFootArea.Text;
-            model.HeadCode = edtHeadArea.Text;
+            model.FootCode = edtFootArea.GetContent();
+            model.HeadCode = edtHeadArea.GetContent();
             
             model.UseLabelInMail = chkUseLabelInMail.Checked;
             model.Csv = chkCSV.Checked;
@@ -177,7 +177,7 @@ namespace FormMaker
         {
             if (MessageBox.Show(Resources.ExtendedSettingsDialog_ResetTemplateMsg, CommonRes.Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                memoStandard.Text = ProjectLogic.INSTANCE.GetStandardDefaultTemplate();
+                memoStandard.SetContent(ProjectLogic.Instance.GetStandardDefaultTemplate());
             }
         }
 
@@ -185,7 +185,7 @@ namespace FormMaker
         {
             if (MessageBox.Show(Resources.ExtendedSettingsDialog_ResetTemplateMsg, CommonRes.Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                memoBootstrap.Text = ProjectLogic.INSTANCE.GetBootstrapDefaultTemplate();
+                memoBootstrap.SetContent(ProjectLogic.Instance.GetBootstrapDefaultTemplate());
             }
         }
 
@@ -193,7 +193,7 @@ namespace FormMaker
         {
             if (MessageBox.Show(Resources.ExtendedSettingsDialog_ResetTemplateMsg, CommonRes.Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                memoW3CSS.Text = ProjectLogic.INSTANCE.GetW3CSSDefaultTemplate();
+                memoW3CSS.SetContent(ProjectLogic.Instance.GetW3CSSDefaultTemplate());
             }
         }
 
@@ -201,7 +201,7 @@ namespace FormMaker
         {
             // Opens the frameworks folder under the application path with the shell's default
             // handler.
-            Process.Start(System.IO.Path.Combine(GlobalFunctions.GetApplicationPath(), "res\\frameworks"));
+            Process.Start(System.IO.Path.Combine(CalroTro.GlobalFunctions.GetApplicationPath(), "res\\frameworks"));
         }
 
         /// <summary>
@@ -210,11 +210,11 @@ namespace FormMaker
         /// </summary>
         private void buttonSaveStandard_Click(object sender, EventArgs e)
         {
-            AppSettings.LinkW3CSS = cboW3CSS.Text;
+            AppSettings.LinkW3Css = cboW3CSS.Text;
             AppSettings.LinkBootstrap = cboBootstrap.Text;
             AppSettings.LinkJQuery = cboJQuery.Text;
-            AppSettings.LinkJQueryUI = cboJQueryUI.Text;
-            AppSettings.LinkJQueryUICss = cboJQueryUICss.Text;
+            AppSettings.LinkJQueryUi = cboJQueryUI.Text;
+            AppSettings.LinkJQueryUiCss = cboJQueryUICss.Text;
             AppSettings.Save();
         }
     }

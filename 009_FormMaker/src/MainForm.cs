@@ -10,7 +10,7 @@ using System.Windows.Forms;
 namespace FormMaker
 {
     /// <summary>
-    /// Main window. It wires menus and toolbar to ProjectLogic.INSTANCE and listens for model and
+    /// Main window. It wires menus and toolbar to ProjectLogic.Instance and listens for model and
     /// recent file changes. It also serves as the start wizard's callback.
     /// </summary>
     public class MainForm : Form, IModelListener, CalroTro.ILRUListener, FormMakerWPF.Wizards.StartWizard.IStartWizard
@@ -108,7 +108,7 @@ namespace FormMaker
             InitializeComponent();
             // From here on, Update is called for model notifications to keep the window title
             // current.
-            ProjectLogic.INSTANCE.Listeners.Add(this); 
+            ProjectLogic.Instance.Listeners.Add(this); 
 
             CalroTro.RecentlyUsedFiles.AppName = "DA-FormMaker";
             CalroTro.RecentlyUsedFiles.GetInstance().Listener.Add(this);
@@ -147,7 +147,7 @@ namespace FormMaker
         {
             // On Windows, this one combined key value is consumed and never reaches the base
             // handling. All other keys pass through.
-            if (CalroTro.GarraRia.RunningPlatform() == CalroTro.GarraRia.Platform.WIN)
+            if (CalroTro.GarraRia.RunningPlatform() == CalroTro.GarraRia.Platform.Windows)
             {
                 if (keyData == (Keys.RButton | Keys.ShiftKey | Keys.Alt))
                 {
@@ -179,7 +179,7 @@ namespace FormMaker
         {
             // Regenerates the HTML before copying, so the clipboard gets the current model rather
             // than whatever the code tab last showed.
-            htmlCode.SetText(FormMakerLogic.Export.Exporter.GenerateHtml(true));
+            htmlCode.SetText(FormMakerLogic.Export.Exporter.Instance.GenerateHtml(true));
             LanleBex.DAClipboard.CopyToClipboard(htmlCode.GetText());
             MessageBox.Show(FormMaker.Properties.Resources.MainForm_txtMainFrmCopyToClipboard1, CalroTro.CommonRes.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -190,7 +190,7 @@ namespace FormMaker
             {
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    ProjectLogic.INSTANCE.Load(openFileDialog.FileName);
+                    ProjectLogic.Instance.Load(openFileDialog.FileName);
                 }
 
             }
@@ -211,7 +211,7 @@ namespace FormMaker
             // The code view is regenerated only when that tab is entered.
             if (tabControl.SelectedIndex == 5) // HTML CODE 
             {
-                htmlCode.SetText(FormMakerLogic.Export.Exporter.GenerateHtml(true));
+                htmlCode.SetText(FormMakerLogic.Export.Exporter.Instance.GenerateHtml(true));
             }
 
         }
@@ -219,9 +219,9 @@ namespace FormMaker
         {
             // Saved means the project already has a file, so it is written in place. Otherwise the
             // user is asked for a name first.
-            if (ProjectLogic.INSTANCE.Saved)
+            if (ProjectLogic.Instance.Saved)
             {
-                ProjectLogic.INSTANCE.Save();
+                ProjectLogic.Instance.Save();
                 TimerMessage(FormMaker.Properties.Resources.MainForm_FileSaved);
             }
             else
@@ -243,7 +243,7 @@ namespace FormMaker
         {
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                ProjectLogic.INSTANCE.SaveAs(saveFileDialog.FileName);
+                ProjectLogic.Instance.SaveAs(saveFileDialog.FileName);
                 TimerMessage(FormMaker.Properties.Resources.MainForm_FileSaved);
             }
         }
@@ -259,7 +259,7 @@ namespace FormMaker
         /// </summary>
         private void MainForm_Load(object sender, EventArgs e)
         {
-            ProjectLogic.INSTANCE.New();
+            ProjectLogic.Instance.New();
         }
 
         private async void MainForm_Shown(object sender, EventArgs e)
@@ -277,8 +277,9 @@ namespace FormMaker
             else
             {
                 getFullVersionToolStripMenuItem.Visible = false;
-                // This is the only place the flag is set. ShowRandomNagScreen depends on it.
-                ProjectLogic.INSTANCE.IsRegisteredVersion = true;
+                // This is the only place the flag is set. ShowRandomNagScreen and the exporter's test-version
+                // note (Model.IsLicensed, the same value) depend on it.
+                ProjectLogic.Instance.IsRegisteredVersion = true;
             }
 
             settingsPanel.SetRegistered(_keyLogicPers.IsRegistered() || _keyLogicComm.IsRegistered());
@@ -289,7 +290,7 @@ namespace FormMaker
             
             if(args.Length > 1)
             {
-                ProjectLogic.INSTANCE.Load(args[1]);
+                ProjectLogic.Instance.Load(args[1]);
                 
             }
             else
@@ -410,15 +411,15 @@ namespace FormMaker
             // Standard Edition. An unregistered copy gets no edition suffix.
             if (_keyLogicPers.IsRegistered())
             {
-                title = ProjectLogic.INSTANCE.GetShownFileName() + " - " + _keyLogicPers.GetTitle("DA-FormMaker") + " - Standard Edition";
+                title = ProjectLogic.Instance.GetShownFileName() + " - " + _keyLogicPers.GetTitle("DA-FormMaker") + " - Standard Edition";
             }
             else if (_keyLogicComm.IsRegistered())
             {
-                title = ProjectLogic.INSTANCE.GetShownFileName() + " - " + _keyLogicComm.GetTitle("DA-FormMaker") + " - Professional Edition";
+                title = ProjectLogic.Instance.GetShownFileName() + " - " + _keyLogicComm.GetTitle("DA-FormMaker") + " - Professional Edition";
             }
             else
             {
-                title = ProjectLogic.INSTANCE.GetShownFileName() + " - " + _keyLogicPers.GetTitle("DA-FormMaker");
+                title = ProjectLogic.Instance.GetShownFileName() + " - " + _keyLogicPers.GetTitle("DA-FormMaker");
             }
 
 
@@ -452,7 +453,7 @@ namespace FormMaker
         /// </summary>
         private DialogResult DoSaveCheck()
         {
-            if (ProjectLogic.INSTANCE.Dirty)
+            if (ProjectLogic.Instance.Dirty)
             {
                 DialogResult result = MessageBox.Show(FormMaker.Properties.Resources.MainForm_txtMainFrmSave1, FormMaker.Properties.Resources.MainForm_txtMainFrmSave2, MessageBoxButtons.YesNoCancel,
                   MessageBoxIcon.Question);
@@ -526,7 +527,7 @@ namespace FormMaker
             {
                 return;
             }
-            ProjectLogic.INSTANCE.Load(s);
+            ProjectLogic.Instance.Load(s);
 
         }
 
@@ -541,14 +542,14 @@ namespace FormMaker
 
             if (exportFileDialog.ShowDialog() == DialogResult.OK)
             {
-                FormMakerLogic.Export.Exporter.ExportToFile(exportFileDialog.FileName, true);
+                FormMakerLogic.Export.Exporter.Instance.ExportToFile(exportFileDialog.FileName, true);
                 MessageBox.Show(CommonFormMakerControls.Properties.Resources.MainForm_FileExported, CommonFormMakerControls.Properties.Resources.MainForm_Export, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
         public void ShowRandomNagScreen()
         {
-            if (!ProjectLogic.INSTANCE.IsRegisteredVersion)
+            if (!ProjectLogic.Instance.IsRegisteredVersion)
             {
                 var m = new Random();
                 // Next(0,100) yields 0..99, so values below 20 show the purchase dialog on about
@@ -569,11 +570,11 @@ namespace FormMaker
         private void buttonUpload_Click(object sender, EventArgs e)
         {
             FTP.UI.FTPFileUploadDialog dlg = new FTP.UI.FTPFileUploadDialog();
-            dlg.FtpProfileID = ProjectLogic.INSTANCE.Model.FtpProfile;
-            dlg.FileName = ProjectLogic.INSTANCE.Model.FtpUploadFileName;
-            dlg.CurrentFolder = ProjectLogic.INSTANCE.Model.FtpFolder;
+            dlg.FtpProfileID = ProjectLogic.Instance.Model.FtpProfile;
+            dlg.FileName = ProjectLogic.Instance.Model.FtpUploadFileName;
+            dlg.CurrentFolder = ProjectLogic.Instance.Model.FtpFolder;
             dlg.AutoCloseAfterUpload = true;
-            string s = ProjectLogic.INSTANCE.ExportToTemp();
+            string s = ProjectLogic.Instance.ExportToTemp();
 
             // ExportToTemp returns null when no temporary file could be written. This is reported
             // as a temp folder error.
@@ -585,13 +586,13 @@ namespace FormMaker
                 // is always copied back, even when empty.
                 if (dlg.FtpProfileID != "")
                 {
-                    ProjectLogic.INSTANCE.Model.FtpProfile = dlg.FtpProfileID;
+                    ProjectLogic.Instance.Model.FtpProfile = dlg.FtpProfileID;
                 }
                 if (dlg.FileName != "")
                 {
-                    ProjectLogic.INSTANCE.Model.FtpUploadFileName = dlg.FileName;
+                    ProjectLogic.Instance.Model.FtpUploadFileName = dlg.FileName;
                 }
-                ProjectLogic.INSTANCE.Model.FtpFolder = dlg.CurrentFolder;
+                ProjectLogic.Instance.Model.FtpFolder = dlg.CurrentFolder;
             }
             else
             {
@@ -608,7 +609,7 @@ namespace FormMaker
 
         private async void uploadToOnlineServiceToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string tempFile = ProjectLogic.INSTANCE.ExportToTemp();
+            string tempFile = ProjectLogic.Instance.ExportToTemp();
             // The upload reads the exported temp file, so it sends the same HTML as a file export.
             if (tempFile == null)
             {
@@ -619,19 +620,42 @@ namespace FormMaker
 
             FormMakerLogic.UploadService.UploadInfo info = new FormMakerLogic.UploadService.UploadInfo();
             info.Html = unencodedHtml;
-            info.UploadID = ProjectLogic.INSTANCE.Model.UploadServiceData.UploadID;
+            info.UploadID = ProjectLogic.Instance.Model.UploadServiceData.UploadID;
 
             FormMakerLogic.UploadService.UploadService service = new FormMakerLogic.UploadService.UploadService();
 
             var result = await service.Upload(info);
 
             var error = result.Error;
-
+            if (error)
+            {
+                ShowServiceError(result);
+                return;
+            }
+            // Kept in the project, so the next upload replaces this one and Delete can name it.
+            ProjectLogic.Instance.Model.UploadServiceData.UploadID = result.Hash_id;
+            MessageBox.Show(FormMaker.Properties.Resources.MainForm_UploadFinished + Environment.NewLine + FormMakerLogic.UploadService.UploadService.VIEW_URL + result.Hash_id, CalroTro.CommonRes.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private async void deleteFromOnlineServiceToolStripMenuItem_Click(object sender, EventArgs e)
         {
-           
+            var result = await new FormMakerLogic.UploadService.UploadService().Delete(ProjectLogic.Instance.Model.UploadServiceData.UploadID);
+            if (result.Error)
+            {
+                ShowServiceError(result);
+                return;
+            }
+            ProjectLogic.Instance.Model.UploadServiceData.UploadID = "";
+            MessageBox.Show(FormMaker.Properties.Resources.MainForm_UploadDeleted, CalroTro.CommonRes.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// The service's response text, or the raw reply when it could not be read.
+        /// </summary>
+        private void ShowServiceError(FormMakerLogic.UploadService.Result result)
+        {
+            string text = result.Response != "" ? result.Response : result.Xml;
+            MessageBox.Show(text + " (" + result.ErrorNumber + ")", CalroTro.CommonRes.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void getProtocolVersionToolStripMenuItem_Click(object sender, EventArgs e)
@@ -671,7 +695,7 @@ namespace FormMaker
             // The template is loaded first and the wizard's choices are applied afterwards.
             // Reversing the order would let the template file overwrite what the user entered in
             // the wizard.
-            if (wizard.Model.Result == FormMakerWPF.ViewModels.StartWizard.FormCreationWizardModel.WizardResult.Template)
+            if (wizard.Model.Result == FormMakerWPF.ViewModels.StartWizard.FormCreationWizardModel.WizardResult.OK)
             {
                 OpenTemplate(wizard.Model.SelectedTemplateType);
                 wizard.Model.ApplyDataToModel();
@@ -690,7 +714,7 @@ namespace FormMaker
 
             switch (templateType)
             {
-                case FormMakerWPF.ViewModels.StartWizard.FormCreationWizardModel.TemplateType.Default:
+                case FormMakerWPF.ViewModels.StartWizard.FormCreationWizardModel.TemplateType.Empty:
                     template += "default_";
                     break;               
                 case FormMakerWPF.ViewModels.StartWizard.FormCreationWizardModel.TemplateType.Appointment:
@@ -699,16 +723,16 @@ namespace FormMaker
                 case FormMakerWPF.ViewModels.StartWizard.FormCreationWizardModel.TemplateType.Contact:
                     template += "wizard\\contact_";
                     break;
-                case FormMakerWPF.ViewModels.StartWizard.FormCreationWizardModel.TemplateType.Reservation:
+                case FormMakerWPF.ViewModels.StartWizard.FormCreationWizardModel.TemplateType.Booking:
                     template += "wizard\\booking_";
                     break;             
-                case FormMakerWPF.ViewModels.StartWizard.FormCreationWizardModel.TemplateType.RestaurantReservation:
+                case FormMakerWPF.ViewModels.StartWizard.FormCreationWizardModel.TemplateType.ReservationRestaurant:
                     template += "wizard\\reservation_restaurant_";
                     break;
             }
 
 
-            ProjectLogic.INSTANCE.LoadTemplateFile(template);
+            ProjectLogic.Instance.LoadTemplateFile(template);
 
 
            
@@ -716,16 +740,16 @@ namespace FormMaker
 
         public void Preview()
         {
-            ProjectLogic.INSTANCE.Preview();
+            ProjectLogic.Instance.Preview();
         }
 
         public void ExportWizard()
         {
-         CommonFormMakerControls.ExportLizard.ExportLizardDialog dlg = new CommonFormMakerControls.ExportLizard.ExportLizardDialog(FormMakerLogic.Export.Exporter.GenerateHtml(true));
+         CommonFormMakerControls.ExportLizard.ExportLizardDialog dlg = new CommonFormMakerControls.ExportLizard.ExportLizardDialog(FormMakerLogic.Export.Exporter.Instance.GenerateHtml(true));
             dlg.ShowDialog();
             // Only the HTML option leads to a file export. That path goes through
             // buttonExport_Click and so can show the purchase dialog.
-            if(dlg.ExportOption == CommonFormMakerControls.ExportLizard.ExportLizardDialog.ExportOptionType.HTML)
+            if(dlg.ExportOption == CommonFormMakerControls.ExportLizard.ExportLizardDialog.ExportOptionType.FILE)
             {
                 buttonExport_Click(null, null);
             }
@@ -735,7 +759,7 @@ namespace FormMaker
         /// Reads the shared project on each access, so it follows New and Load without being
         /// reassigned.
         /// </summary>
-        public FormMakerLogic.Model.DataModel Model => ProjectLogic.INSTANCE.Model;
+        public FormMakerLogic.Model.DataModel Model => ProjectLogic.Instance.Model;
 
         private void StartWizardToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -63,8 +63,8 @@ namespace FormMaker
         {
             // Two key checkers share one product name. The second is the one
             // buttonRegisterNow_Click labels Professional, the first Standard.
-            _keyLogicPers = new KeyLogic("ZENBERA-FormMaker", 14568);
-            _keyLogicComm = new KeyLogic("ZENBERA-FormMaker", 96777);
+            _keyLogicPers = new KeyLogic("DA-FormMaker", 14568);
+            _keyLogicComm = new KeyLogic("DA-FormMaker", 96777);
             InitializeComponent();
             ProgressBar progressBar = progressBarWait;
             int num = _value - 1;
@@ -74,7 +74,7 @@ namespace FormMaker
             Button button = buttonContinue;
             num = _value - 1;
             button.Text = FormMaker.Properties.Resources.NagDialog_TestMore + " (" + num.ToString() + ")";
-            if (CalroTro.GarraRia.RunningPlatform() == CalroTro.GarraRia.Platform.OSX)
+            if (CalroTro.GarraRia.RunningPlatform() == CalroTro.GarraRia.Platform.Mac)
             {
                 _osxShortcuts = new LanleBex.OSX.MacShortcuts(this);
                 // KeyPreview lets the form see key events before the focused control, which the

@@ -1,6 +1,4 @@
 using FormMakerLogic;
-using FormMakerWPF.forms;
-using InformationManagerWin;
 using System;
 using System.Windows.Forms;
 using System.Globalization;
@@ -19,7 +17,7 @@ namespace FormMaker
         static void Main()
         {
             AppSettings.Load();
-            string dummy = ProjectLogic.INSTANCE.ToString(); // force load of ProjectLogic to avoid Exceptions later on
+            string dummy = ProjectLogic.Instance.ToString(); // force load of ProjectLogic to avoid Exceptions later on
 
             FormmailerLogic.Init("ZENBERA-FormMaker", "https://formmail.example/form/v4/formmail_v4.php");
 

@@ -89,7 +89,7 @@ namespace CommonFormMakerControls.ExportLizard
             FormToModel();
 
             // create model
-            string html = _generator.GenerateEmbeddedIFrame(ProjectLogic.INSTANCE.Model.ExportWizardData.EmbeddedIFrame, _html);
+            string html = _generator.GenerateEmbeddedIFrame(ProjectLogic.Instance.Model.ExportWizardData.EmbeddedIFrame, _html);
             htmlCodePanel.SetText(html);
         }
 
@@ -98,7 +98,7 @@ namespace CommonFormMakerControls.ExportLizard
         /// </summary>
         public void FormToModel()
         {
-            FormMakerLogic.Model.ExportWizard.IFrameData data = ProjectLogic.INSTANCE.Model.ExportWizardData.EmbeddedIFrame;
+            FormMakerLogic.Model.ExportWizard.IFrameData data = ProjectLogic.Instance.Model.ExportWizardData.EmbeddedIFrame;
             data.Height = edtHeight.Text;
             data.Width = edtWidth.Text;
             data.Name = edtName.Text;
@@ -115,7 +115,7 @@ namespace CommonFormMakerControls.ExportLizard
         /// </summary>
         public void ModelToForm()
         {
-            FormMakerLogic.Model.ExportWizard.IFrameData data = ProjectLogic.INSTANCE.Model.ExportWizardData.EmbeddedIFrame;
+            FormMakerLogic.Model.ExportWizard.IFrameData data = ProjectLogic.Instance.Model.ExportWizardData.EmbeddedIFrame;
 
             edtHeight.Text = data.Height;
             edtWidth.Text = data.Width;

@@ -150,7 +150,7 @@ namespace CommonFormMakerControls.ExportLizard
                 selected = (int)ExportOptionType.EMBEDDED_IFRAME;
             }
 
-            ProjectLogic.INSTANCE.Model.ExportWizardData.SelectedOption = selected;
+            ProjectLogic.Instance.Model.ExportWizardData.SelectedOption = selected;
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace CommonFormMakerControls.ExportLizard
         private void ModelToForm()
         {
             // A stored value outside 0 to 2 leaves the radios as the designer created them.
-            switch(ProjectLogic.INSTANCE.Model.ExportWizardData.SelectedOption)
+            switch(ProjectLogic.Instance.Model.ExportWizardData.SelectedOption)
             {
                 case (int)ExportOptionType.FILE:
                     radioExportToFile.Checked = true;

@@ -28,7 +28,7 @@ namespace CommonFormMakerControls.ExportLizard
 		#region Public Constructors
 
 		/// <summary>
-		/// Run-time setup only. The designer must not read ProjectLogic.INSTANCE or attach the
+		/// Run-time setup only. The designer must not read ProjectLogic.Instance or attach the
 		/// live-update handlers.
 		/// </summary>
 		public StandardIFramePanel()
@@ -75,7 +75,7 @@ namespace CommonFormMakerControls.ExportLizard
 
         private void buttonExportHtmlFile_Click(object sender, EventArgs e)
         {
-            string folder = ProjectLogic.INSTANCE.Model.ExportWizardData.StandardIFrame.ExportPath;
+            string folder = ProjectLogic.Instance.Model.ExportWizardData.StandardIFrame.ExportPath;
             // The remembered folder is used only while it still exists. Otherwise the dialog
             // starts with the bare file name.
             if (folder != "" && System.IO.Directory.Exists(folder))
@@ -89,10 +89,10 @@ namespace CommonFormMakerControls.ExportLizard
             }
             if (exportFileDialog.ShowDialog() == DialogResult.OK)
             {
-                Exporter.ExportToFile(exportFileDialog.FileName, true);
+                Exporter.Instance.ExportToFile(exportFileDialog.FileName, true);
                 MessageBox.Show(Resources.MainForm_FileExported, Resources.MainForm_Export, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // The folder is remembered only after a confirmed save, for the next export.
-                ProjectLogic.INSTANCE.Model.ExportWizardData.StandardIFrame.ExportPath = System.IO.Path.GetDirectoryName(exportFileDialog.FileName);
+                ProjectLogic.Instance.Model.ExportWizardData.StandardIFrame.ExportPath = System.IO.Path.GetDirectoryName(exportFileDialog.FileName);
             }
         }
 
@@ -107,7 +107,7 @@ namespace CommonFormMakerControls.ExportLizard
 		/// </summary>
 		public void FormToModel()
 		{
-			var model = ProjectLogic.INSTANCE.Model.ExportWizardData.StandardIFrame;
+			var model = ProjectLogic.Instance.Model.ExportWizardData.StandardIFrame;
 			model.Height = edtHeight.Text;
 			model.Width = edtWidth.Text;
 			model.Name = edtName.Text;
@@ -120,7 +120,7 @@ namespace CommonFormMakerControls.ExportLizard
 
 		public void ModelToForm()
 		{
-			var model = ProjectLogic.INSTANCE.Model.ExportWizardData.StandardIFrame;
+			var model = ProjectLogic.Instance.Model.ExportWizardData.StandardIFrame;
 			edtHeight.Text = model.Height;
 			edtWidth.Text = model.Width;
 			edtName.Text = model.Name;
@@ -138,7 +138,7 @@ namespace CommonFormMakerControls.ExportLizard
 		private void GenerateCode()
 		{
 			FormToModel();
-			string code = _generator.GenerateStandard(ProjectLogic.INSTANCE.Model.ExportWizardData.StandardIFrame);
+			string code = _generator.GenerateStandard(ProjectLogic.Instance.Model.ExportWizardData.StandardIFrame);
 			htmlCodePanel.SetText(code);
 		}
 

@@ -101,6 +101,26 @@ namespace CommonFormMakerControls.FormFieldDialogs
             }
         }
 
+        /// <summary>
+        /// Checks the input before an OK close; the base accepts everything.
+        /// </summary>
+        protected virtual bool DoValidation()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Fills the controls from the field when the dialog is shown.
+        /// </summary>
+        protected virtual void ModelToForm()
+        { }
+
+        /// <summary>
+        /// Writes the controls back to the field on an OK close.
+        /// </summary>
+        protected virtual void FormToModel()
+        { }
+
         private void BaseFieldDialog_Shown(object sender, EventArgs e)
         {
             // The designer has no model to read, so loading is skipped there.

@@ -36,7 +36,7 @@ namespace CommonFormMakerControls.FormFieldDialogs
 
       // The design values are read from the project model, not from this field, so every calendar
       // field in the project shares them.
-      var Model = FormMakerLogic.ProjectLogic.INSTANCE.Model;
+      var Model = FormMakerLogic.ProjectLogic.Instance.Model;
       cboFont.Text = Model.CalendarDesign_cboFont;
       edtTextColorHeader.Text = Model.CalendarDesign_edtTextColorHeader;
       edtBGColorHeader.Text = Model.CalendarDesign_edtBGColorHeader;
@@ -76,7 +76,7 @@ namespace CommonFormMakerControls.FormFieldDialogs
 
       // These writes go to the shared project model, so saving one calendar field changes the
       // design of all calendar fields.
-      var Model = FormMakerLogic.ProjectLogic.INSTANCE.Model;
+      var Model = FormMakerLogic.ProjectLogic.Instance.Model;
       Model.CalendarDesign_cboFont = cboFont.Text;
       Model.CalendarDesign_edtTextColorHeader = edtTextColorHeader.Text;
       Model.CalendarDesign_edtBGColorHeader = edtBGColorHeader.Text;

@@ -59,7 +59,7 @@ namespace CommonFormMakerControls.FormFieldDialogs
             
             // For form types 1 and 2 the size input and its label are hidden; the stored Groesse
             // is still written back unchanged on save.
-            if (ProjectLogic.INSTANCE.Model.ComboFormType==1||ProjectLogic.INSTANCE.Model.ComboFormType==2)
+            if (ProjectLogic.Instance.Model.ComboFormType==1||ProjectLogic.Instance.Model.ComboFormType==2)
             {
                 edtGroesse.Visible = false;
                 labelSize.Visible = false;
@@ -88,7 +88,7 @@ namespace CommonFormMakerControls.FormFieldDialogs
                 // The extension list is cleared before refilling so entries deselected in the
                 // sub-dialog are dropped.
                 c.UploadFileExtensions.Clear();
-                c.addFileExtentionsFromList(dlg.ListOfExtentions);
+                c.AddFileExtentionsFromList(dlg.ListOfExtentions);
 
 
             }

@@ -8,7 +8,7 @@ namespace CommonFormMakerControls.FormFieldDialogs
         private System.ComponentModel.IContainer components = null;
 
         private System.Windows.Forms.Label labelSettings;
-        private HtmlSourceEditor.Editor edtZwischentext;
+        private LandaBex.Web.HtmlSourceEditor edtZwischentext;
 
         /// <summary>
         /// Verwendete Ressourcen bereinigen.
@@ -33,7 +33,7 @@ namespace CommonFormMakerControls.FormFieldDialogs
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(IntermediaTextDialog));
             this.labelSettings = new System.Windows.Forms.Label();
-            this.edtZwischentext = new HtmlSourceEditor.Editor();
+            this.edtZwischentext = new LandaBex.Web.HtmlSourceEditor();
             this.SuspendLayout();
             // 
             // buttonCancel

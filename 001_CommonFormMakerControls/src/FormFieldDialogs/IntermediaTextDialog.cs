@@ -24,12 +24,12 @@ namespace CommonFormMakerControls.FormFieldDialogs
         /// </summary>
         protected override void FormToModel()
         {
-            _formField.Beschriftung = edtZwischentext.Text;
+            _formField.Beschriftung = edtZwischentext.GetContent();
         }
 
         protected override void ModelToForm()
         {
-            edtZwischentext.Text = _formField.Beschriftung;
+            edtZwischentext.SetContent(_formField.Beschriftung);
         }
 
         /// <summary>

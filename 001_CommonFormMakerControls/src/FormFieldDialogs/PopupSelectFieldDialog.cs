@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using FormMakerLogic.FormControls;
 using FormMakerLogic.Model;
-using FormMakerLogic.Validators;
 using CalroTro;
-using CalroTro.Enumerations;
 using CalroTro.Extensions;
-using CalroTro.Utils;
 
 namespace CommonFormMakerControls.FormFieldDialogs
 {

@@ -88,7 +88,7 @@ namespace CommonFormMakerControls.FormFieldDialogs
 
             // Design settings live on the shared project model, not on this field, so edits here
             // reach every time field of the project.
-            var designModel = ProjectLogic.INSTANCE.Model;
+            var designModel = ProjectLogic.Instance.Model;
 
             timeFieldDesign_BackgroundColor.Text = designModel.TimeFieldDesign_BackgroundColor;
             timeFieldDesign_BorderColor.Text = designModel.TimeFieldDesign_BorderColor;
@@ -129,7 +129,7 @@ namespace CommonFormMakerControls.FormFieldDialogs
             model.Interval = Convert.ToInt32(edtInterval.Value);
 
 
-            var designModel = ProjectLogic.INSTANCE.Model;
+            var designModel = ProjectLogic.Instance.Model;
             designModel.TimeFieldDesign_BackgroundColor = timeFieldDesign_BackgroundColor.Text;
             designModel.TimeFieldDesign_BorderColor = timeFieldDesign_BorderColor.Text;
 

@@ -14,7 +14,7 @@ namespace CommonFormMakerControls.MainFormPanels
 			// are created there.
 			this.InitializeBindings();
 
-			ProjectLogic.INSTANCE.Listeners.Add(this);
+			ProjectLogic.Instance.Listeners.Add(this);
 		}
 
 		#region implements IModelListener
@@ -22,8 +22,8 @@ namespace CommonFormMakerControls.MainFormPanels
 		public override void InitializeBindings()
 		{
 			// The model is read once, so every binding below holds this instance. Replacing
-			// ProjectLogic.INSTANCE.Model later does not rebind the panel.
-			DataModel model = ProjectLogic.INSTANCE.Model;
+			// ProjectLogic.Instance.Model later does not rebind the panel.
+			DataModel model = ProjectLogic.Instance.Model;
 
 			// DataSourceUpdateMode.OnPropertyChanged writes each edit to the model as it is made,
 			// not when focus leaves the control. Formatting is enabled so values are converted

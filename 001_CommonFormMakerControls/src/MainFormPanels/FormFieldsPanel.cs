@@ -22,7 +22,7 @@ namespace CommonFormMakerControls.MainFormPanels
             InitializeComponent();
             // The panel registers with the project so that Update receives template and model
             // changes.
-            ProjectLogic.INSTANCE.Listeners.Add(this);
+            ProjectLogic.Instance.Listeners.Add(this);
             UIUtils.SetDoubleBuffered(listViewFields);
             UpdateToolbar();
             UpdateTemplates();
@@ -42,7 +42,7 @@ namespace CommonFormMakerControls.MainFormPanels
                     // this panel does not rebuild again on its own notification while other
                     // listeners still hear that the model changed.
                     UpdateFieldList();
-                    ProjectLogic.INSTANCE.Update(ProjectLogic.NotificationType.ModelUpdated, false);
+                    ProjectLogic.Instance.Update(ProjectLogic.NotificationType.ModelUpdated, false);
                 }
             }
         }
@@ -57,7 +57,7 @@ namespace CommonFormMakerControls.MainFormPanels
         private void UpdateFieldList()
         {
             listViewFields.Items.Clear();
-            foreach (var field in ProjectLogic.INSTANCE.Model.FormFields)
+            foreach (var field in ProjectLogic.Instance.Model.FormFields)
             {
                 string shortText = "";
                 int image = 0;
@@ -199,8 +199,8 @@ namespace CommonFormMakerControls.MainFormPanels
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 // New fields are always appended at the end of the list.
-                ProjectLogic.INSTANCE.Model.FormFields.Add(field);
-                ProjectLogic.INSTANCE.Dirty = true;
+                ProjectLogic.Instance.Model.FormFields.Add(field);
+                ProjectLogic.Instance.Dirty = true;
                 Update(ProjectLogic.NotificationType.ModelUpdated, null);
             }
         }
@@ -294,7 +294,7 @@ namespace CommonFormMakerControls.MainFormPanels
         {
             AFormFieldData field = new SignatureFieldData();
             //Set the default width of the signature field
-            if (ProjectLogic.INSTANCE.Model.ComboFormType == 0)
+            if (ProjectLogic.Instance.Model.ComboFormType == 0)
             {
                 (field as SignatureFieldData).Width = "80%";
             }
@@ -309,7 +309,7 @@ namespace CommonFormMakerControls.MainFormPanels
                 return;
             }
             int index = listViewFields.SelectedIndices[0];
-            AFormFieldData field = ProjectLogic.INSTANCE.Model.FormFields[index];
+            AFormFieldData field = ProjectLogic.Instance.Model.FormFields[index];
 
             BaseFieldDialog dlg = null;
             if (field is SingleLineData && !(field is PopupSelectField))
@@ -373,7 +373,7 @@ namespace CommonFormMakerControls.MainFormPanels
                 dlg.EditMode = true;
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    ProjectLogic.INSTANCE.Dirty = true;
+                    ProjectLogic.Instance.Dirty = true;
                     Update(ProjectLogic.NotificationType.ModelUpdated, null);
                 }
             }
@@ -387,7 +387,7 @@ namespace CommonFormMakerControls.MainFormPanels
             }
             int index = listViewFields.SelectedIndices[0];
 
-            FormFieldTemplateLogic.AddField(ProjectLogic.INSTANCE.Model.FormFields[index]);
+            FormFieldTemplateLogic.AddField(ProjectLogic.Instance.Model.FormFields[index]);
         }
 
         private void listViewFields_SelectedIndexChanged(object sender, EventArgs e)
@@ -447,19 +447,19 @@ namespace CommonFormMakerControls.MainFormPanels
             // the unchanged model.
             foreach (int i in listViewFields.SelectedIndices)
             {
-                AFormFieldData field = ProjectLogic.INSTANCE.Model.FormFields[i].Clone() as AFormFieldData;
+                AFormFieldData field = ProjectLogic.Instance.Model.FormFields[i].Clone() as AFormFieldData;
                 fields.Add(field);
             }
             //Add the cloned fields. If only one field is selected, put it right next to the original.
             if (fields.Count == 1)
             {
-                ProjectLogic.INSTANCE.Model.FormFields.Insert(index, fields[0]);
+                ProjectLogic.Instance.Model.FormFields.Insert(index, fields[0]);
             }
             else
             {
                 foreach (AFormFieldData field in fields)
                 {
-                    ProjectLogic.INSTANCE.Model.FormFields.Add(field);
+                    ProjectLogic.Instance.Model.FormFields.Add(field);
                 }
             }
             UpdateFieldList();
@@ -479,11 +479,11 @@ namespace CommonFormMakerControls.MainFormPanels
             for (int i = 0; i < listViewFields.SelectedIndices.Count; i++)
             {
                 int index = listViewFields.SelectedIndices[i];
-                list.Add(ProjectLogic.INSTANCE.Model.FormFields[index]);
+                list.Add(ProjectLogic.Instance.Model.FormFields[index]);
             }
             // Every field selected for deletion is checked against the mail text first. A
             // non-empty result switches to the warning that names the fields in use.
-            string text = ModelHelper.CheckInMailText(list, ProjectLogic.INSTANCE.Model.MemoMailtext);
+            string text = ModelHelper.CheckInMailText(list, ProjectLogic.Instance.Model.MemoMailtext);
             DialogResult result = DialogResult.None;
             if (text != "")
             {
@@ -501,9 +501,9 @@ namespace CommonFormMakerControls.MainFormPanels
                 for (int i = listViewFields.SelectedIndices.Count - 1; i >= 0; i--)
                 {
                     int index = listViewFields.SelectedIndices[i];
-                    ProjectLogic.INSTANCE.Model.FormFields.RemoveAt(index);
+                    ProjectLogic.Instance.Model.FormFields.RemoveAt(index);
                 }
-                ProjectLogic.INSTANCE.Dirty = true;
+                ProjectLogic.Instance.Dirty = true;
                 Update(ProjectLogic.NotificationType.ModelUpdated, null);
             }
         }
@@ -524,9 +524,9 @@ namespace CommonFormMakerControls.MainFormPanels
             // Stored so that UpdateFieldList reselects the field at its new position.
             _selectedIndex = newIndex;
 
-            ProjectLogic.INSTANCE.Model.FormFields.Move(index, newIndex);
+            ProjectLogic.Instance.Model.FormFields.Move(index, newIndex);
 
-            ProjectLogic.INSTANCE.Dirty = true;
+            ProjectLogic.Instance.Dirty = true;
             Update(ProjectLogic.NotificationType.ModelUpdated, null);
         }
 
@@ -544,9 +544,9 @@ namespace CommonFormMakerControls.MainFormPanels
             int newIndex = index + 1;
             _selectedIndex = newIndex;
 
-            ProjectLogic.INSTANCE.Model.FormFields.Move(index, newIndex);
+            ProjectLogic.Instance.Model.FormFields.Move(index, newIndex);
 
-            ProjectLogic.INSTANCE.Dirty = true;
+            ProjectLogic.Instance.Dirty = true;
             Update(ProjectLogic.NotificationType.ModelUpdated, null);
         }
 
@@ -575,8 +575,8 @@ namespace CommonFormMakerControls.MainFormPanels
                 // Combo entries are added in the order returned by Load, so the combo index is
                 // also the template index.
                 AFormFieldData field = FormFieldTemplateLogic.GetField(index);
-                ProjectLogic.INSTANCE.Model.FormFields.Add(field);
-                ProjectLogic.INSTANCE.Dirty = true;
+                ProjectLogic.Instance.Model.FormFields.Add(field);
+                ProjectLogic.Instance.Dirty = true;
                 Update(ProjectLogic.NotificationType.ModelUpdated, null);
             }
         }
@@ -636,7 +636,7 @@ namespace CommonFormMakerControls.MainFormPanels
                 ListViewItem dragItem = (ListViewItem)e.Data.GetData(typeof(ListViewItem));
                 int indexOfTarget = ListViewUtils.GetIndexForItem(listViewFields, htInfo.Item);
                 int indexOfSource = ListViewUtils.GetIndexForItem(listViewFields, dragItem);
-                ProjectLogic.INSTANCE.Model.FormFields.Move(indexOfSource, indexOfTarget);
+                ProjectLogic.Instance.Model.FormFields.Move(indexOfSource, indexOfTarget);
             }
             // The list is rebuilt even when the drop misses every item, which also clears the
             // highlight colours set in DragOver.

@@ -29,7 +29,7 @@ namespace CommonFormMakerControls.MainFormPanels
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CommonFormMakerControls.MainFormPanels.HTMLCodePanel));
-            this.memoHtml = new HtmlSourceEditor.Editor();
+            this.memoHtml = new LandaBex.Web.HtmlSourceEditor();
             this.SuspendLayout();
             // 
             // memoHtml
@@ -49,6 +49,6 @@ namespace CommonFormMakerControls.MainFormPanels
 
         #endregion
 
-        public HtmlSourceEditor.Editor memoHtml;
+        public LandaBex.Web.HtmlSourceEditor memoHtml;
     }
 }

@@ -10,17 +10,17 @@ namespace CommonFormMakerControls.MainFormPanels
         {
             InitializeComponent();
             // Registers with the shared project logic so this panel receives its notifications.
-            ProjectLogic.INSTANCE.Listeners.Add(this);
+            ProjectLogic.Instance.Listeners.Add(this);
         }
 
         public void SetText(String s)
         {
-            memoHtml.Text = s;
+            memoHtml.SetContent(s);
         }
 
         public String GetText()
         {
-            return memoHtml.Text;
+            return memoHtml.GetContent();
         }
     }
 

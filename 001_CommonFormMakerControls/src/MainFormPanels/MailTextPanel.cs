@@ -11,12 +11,12 @@ namespace CommonFormMakerControls.MainFormPanels
         {
             InitializeComponent();
             InitializeBindings();
-            ProjectLogic.INSTANCE.Listeners.Add(this);
+            ProjectLogic.Instance.Listeners.Add(this);
         }
 
         public override void InitializeBindings()
         {
-            DataModel data = ProjectLogic.INSTANCE.Model;
+            DataModel data = ProjectLogic.Instance.Model;
             // The model property memoMailtext is updated on every keystroke, not only when the box
             // loses focus.
             memoMailtext.DataBindings.Add("Text", data, "memoMailtext", true, DataSourceUpdateMode.OnPropertyChanged);
@@ -31,7 +31,7 @@ namespace CommonFormMakerControls.MainFormPanels
             {
                 // Cleared first so repeated EditFields notifications don't duplicate names.
                 cboPlatzhalter.Items.Clear();
-                foreach (AFormFieldData field in ProjectLogic.INSTANCE.Model.FormFields)
+                foreach (AFormFieldData field in ProjectLogic.Instance.Model.FormFields)
                     cboPlatzhalter.Items.Add(field.Name);
             }
         }

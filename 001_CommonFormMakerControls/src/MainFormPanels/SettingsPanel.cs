@@ -19,7 +19,7 @@ namespace CommonFormMakerControls.MainFormPanels
             this.cboTabAusrichtung.SelectedIndex = 0; // nachfolgend wird noch indirekt die Vorgabe gesetzt
 
             InitializeBindings();
-            ProjectLogic.INSTANCE.Listeners.Add(this);
+            ProjectLogic.Instance.Listeners.Add(this);
 
             buttonDownloadFormmailer.Text = Properties.Resources.SettingsPanel_DownloadFormmailer;
             // The designer also constructs this panel, so the form-mailer list is loaded only at
@@ -52,7 +52,7 @@ namespace CommonFormMakerControls.MainFormPanels
         private void UpdateFormmailers()
         {
             List<String> list = FormmailerLogic.Get();
-            // Cleared first so reloading after each upload doesn't duplicate entries.
+            // Cleared first so reloading after each change of the list doesn't duplicate entries.
             cboFormMailer.combo.Items.Clear();
             foreach (String s in list)
                 cboFormMailer.combo.Items.Add(s);
@@ -63,19 +63,20 @@ namespace CommonFormMakerControls.MainFormPanels
         public override void Update(ProjectLogic.NotificationType type, object obj)
         {
             base.Update(type, obj);
-            if (type == ProjectLogic.NotificationType.UploadFinished)
+            // FormmailerLogic.Set reports a changed form-mailer list as TemplateUpdated.
+            if (type == ProjectLogic.NotificationType.TemplateUpdated)
                 UpdateFormmailers();
             // Also set explicitly after a load. If the value changes, CheckStateChanged runs and
             // unchecks it again when there is no "email" field.
             if (type == ProjectLogic.NotificationType.LoadProject)
-                chkAbsender.Checked = ProjectLogic.INSTANCE.Model.ChkAbsender;
+                chkAbsender.Checked = ProjectLogic.Instance.Model.ChkAbsender;
         }
 
         #endregion
 
         public override void InitializeBindings()
         {
-            DataModel data = ProjectLogic.INSTANCE.Model;
+            DataModel data = ProjectLogic.Instance.Model;
             edtEMail.DataBindings.Add("Text", data, "EdtEMail", true, DataSourceUpdateMode.OnPropertyChanged);
             edtEMail1.DataBindings.Add("Text", data, "EdtEMail1", true, DataSourceUpdateMode.OnPropertyChanged);
             edtEMail2.DataBindings.Add("Text", data, "EdtEMail2", true, DataSourceUpdateMode.OnPropertyChanged);

@@ -16,7 +16,7 @@ namespace CommonFormMakerControls.MainFormPanels
             InitializeComponent();
             InitializeBindings();
 
-            ProjectLogic.INSTANCE.Listeners.Add(this);
+            ProjectLogic.Instance.Listeners.Add(this);
         }
 
         /// <summary>
@@ -25,13 +25,13 @@ namespace CommonFormMakerControls.MainFormPanels
         public override void InitializeBindings()
         {
             // prepare W3CSS data
-            DataModel dataModel = ProjectLogic.INSTANCE.Model;
+            DataModel dataModel = ProjectLogic.Instance.Model;
             // OnPropertyChanged writes each change straight into the model rather than waiting for
             // the control to lose focus.
             chkTransparent.DataBindings.Add("Checked", dataModel, "TransparentBackground", true, DataSourceUpdateMode.OnPropertyChanged);
 
             // prepare view databinding for style properties
-            W3CSSData w3cssData = ProjectLogic.INSTANCE.Model.W3cssData;
+            W3CSSData w3cssData = ProjectLogic.Instance.Model.W3cssData;
             // The binding targets the inner combo's Text, so the model holds the font name as
             // text, not an index.
             cboFontHeader.combo.DataBindings.Add("Text", w3cssData, "FontHeading", true, DataSourceUpdateMode.OnPropertyChanged);

@@ -55,6 +55,10 @@ namespace FormMaker.Properties
 
         internal static string MainForm_txtMainFrmSave2 => ResourceManager.GetString("MainForm_txtMainFrmSave2", resourceCulture);
 
+        internal static string MainForm_UploadDeleted => ResourceManager.GetString("MainForm_UploadDeleted", resourceCulture);
+
+        internal static string MainForm_UploadFinished => ResourceManager.GetString("MainForm_UploadFinished", resourceCulture);
+
         internal static string NagDialog_RegistrationSuccessMsg => ResourceManager.GetString("NagDialog_RegistrationSuccessMsg", resourceCulture);
 
         internal static string NagDialog_RegistrationSuccessTitle => ResourceManager.GetString("NagDialog_RegistrationSuccessTitle", resourceCulture);
