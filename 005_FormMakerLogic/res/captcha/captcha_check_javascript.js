@@ -1,0 +1,5 @@
+	if (captchaValid !== true) {
+		alert("<!--msg-->");
+		document.getElementById("captcha").focus();
+		return false;
+	}

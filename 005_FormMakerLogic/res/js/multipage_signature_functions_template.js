@@ -1,0 +1,5 @@
+	var nextPage/*No*/ = !isOnCurrentTab(document.getElementById("/*SignatureID*/")) || !/*signaturePadID*/.isEmpty();
+	if (!nextPage/*No*/) {
+		alert("*/Message/*");
+		return false;
+	}
