@@ -234,17 +234,17 @@ namespace FormMakerLogic
             }
         }
 
-        public string GetStandardDefaultTemplate()
+        public virtual string GetStandardDefaultTemplate()
         {
             return ExportHelper.OpenTextFileFromAppPath("template.htm");
         }
 
-        public string GetBootstrapDefaultTemplate()
+        public virtual string GetBootstrapDefaultTemplate()
         {
             return ExportHelper.OpenTextFileFromAppPath("template_bootstrap.htm");
         }
 
-        public string GetW3CSSDefaultTemplate()
+        public virtual string GetW3CSSDefaultTemplate()
         {
             return ExportHelper.OpenTextFileFromAppPath("template_w3css.htm");
         }

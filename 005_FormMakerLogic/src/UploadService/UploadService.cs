@@ -1,7 +1,10 @@
 using CalroTro.Web;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Net;
 using System.Net.Http;
+using System.Text;
 using System.Threading.Tasks;
 
 
@@ -58,7 +61,9 @@ namespace FormMakerLogic.UploadService
 
 
 
-            var content = new FormUrlEncodedContent(values);
+            // FormUrlEncodedContent refuses values over 65519 characters (a Base64 page soon is),
+            // so the same form data is encoded here.
+            var content = new StringContent(string.Join("&", values.Select(v => WebUtility.UrlEncode(v.Key) + "=" + WebUtility.UrlEncode(v.Value))), Encoding.UTF8, "application/x-www-form-urlencoded");
 
 
             var response = await client.PostAsync(url, content);

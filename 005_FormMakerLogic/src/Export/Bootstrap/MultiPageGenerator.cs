@@ -73,5 +73,15 @@ namespace FormMakerLogic.Export.Bootstrap
 			}
 			return html;
 		}
+
+		public override string GenerateHtmlEnd()
+		{
+			string html = "";
+			foreach (var subfield in _multiPageField.SubFields)
+			{
+				html += _exporter.GetGenerator(subfield).GenerateHtmlEnd() + Environment.NewLine;
+			}
+			return html;
+		}
 	}
 }

@@ -25,8 +25,8 @@ namespace FormMakerLogic.Export.Standard
             if (_data.Multiple)
             {
                 multiple = " multiple";
-                // A multi-select field gets "[]" only on the companion checkbox's name. The
-                // select's own name is written without it.
+                // A multi-select field gets "[]" on the select's name, so the server receives
+                // every chosen value.
                 multipleArray = "[]";
             }
 
@@ -41,11 +41,11 @@ namespace FormMakerLogic.Export.Standard
 
             if (_data.CheckboxField)
             {
-                code += "\t<input type=\"checkbox\" class=\"w3-check\" id=\"check__" + _data.Name + "\" name=\"check__" + _data.Name + multipleArray + "\" style=\"vertical-align: middle;\"/>" + Environment.NewLine;
+                code += "\t<input type=\"checkbox\" class=\"w3-check\" id=\"check__" + _data.Name + "\" name=\"check__" + _data.Name + "\" style=\"vertical-align: middle;\"/>" + Environment.NewLine;
 
             }
             code += TooltipGenerator.GenerateTooltipStart(_data, 1);
-            code += "<select name=\"" + _data.Name + "\" id=\"" + _data.Name + "\" size=\"" + _data.Groesse + "\"";
+            code += "<select name=\"" + _data.Name + multipleArray + "\" id=\"" + _data.Name + "\" size=\"" + _data.Groesse + "\"";
             if (CSS)
                 code += " class=\"field\"";
 

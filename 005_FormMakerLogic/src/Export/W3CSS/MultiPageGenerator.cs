@@ -43,8 +43,8 @@ namespace FormMakerLogic.Export.W3CSS
         }
 
         /// <summary>
-        /// Only script and cookie output are collected from subfields here; HTML-end and JS-end
-        /// output of subfields are not gathered as in the multi-column generator.
+        /// Script, cookie and HTML-end output are collected from subfields here; their JS-end
+        /// output comes from the exporter, which walks all fields.
         /// </summary>
         public override String GenerateScript()
         {
@@ -83,6 +83,17 @@ namespace FormMakerLogic.Export.W3CSS
 
                 code = code + subFieldExporter.GenerateSetCookieVals()
                     + Environment.NewLine;
+            }
+
+            return code;
+        }
+
+        public override String GenerateHtmlEnd()
+        {
+            String code = "";
+            foreach (AFormFieldData subField in this._multiPageField.SubFields)
+            {
+                code = code + this._exporter.GetGenerator(subField).GenerateHtmlEnd() + Environment.NewLine;
             }
 
             return code;
