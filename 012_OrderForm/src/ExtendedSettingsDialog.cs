@@ -59,9 +59,9 @@ namespace OrderForm
         private ComboBox cboJQueryUI;
         private Button buttonOpenScripts;
         private Label labelHint;
-        private HtmlSourceEditor.Editor memoStandard;
-        private HtmlSourceEditor.Editor memoBootstrap;
-        private HtmlSourceEditor.Editor memoW3CSS;
+        private LandaBex.Web.HtmlSourceEditor memoStandard;
+        private LandaBex.Web.HtmlSourceEditor memoBootstrap;
+        private LandaBex.Web.HtmlSourceEditor memoW3CSS;
         private GroupBox groupBoxJquery;
         private ComboBox cboJQuery;
         private GroupBox grpW3CSS;
@@ -75,8 +75,8 @@ namespace OrderForm
         private TabPage tabPageHeadAndFootCode;
         private GroupBox groupFoot;
         private GroupBox groupHead;
-        private HtmlSourceEditor.Editor edtFootArea;
-        private HtmlSourceEditor.Editor edtHeadArea;
+        private LandaBex.Web.HtmlSourceEditor edtFootArea;
+        private LandaBex.Web.HtmlSourceEditor edtHeadArea;
         private CheckBox chkAttachAsPdf;
         private Button buttonRestoreDefault;
 
@@ -93,18 +93,18 @@ namespace OrderForm
             InitializeComponent();
 
             // StandardTemplate
-            memoStandard.Text = ProjectLogic.INSTANCE.GetStandardDefaultTemplate();
-            memoBootstrap.Text = ProjectLogic.INSTANCE.GetBootstrapDefaultTemplate();
-            memoW3CSS.Text = ProjectLogic.INSTANCE.GetW3CSSDefaultTemplate();
+            memoStandard.SetContent(ProjectLogic.Instance.GetStandardDefaultTemplate());
+            memoBootstrap.SetContent(ProjectLogic.Instance.GetBootstrapDefaultTemplate());
+            memoW3CSS.SetContent(ProjectLogic.Instance.GetW3CSSDefaultTemplate());
             // The defaults pass through the editors before they are stored, so FormToModel
             // compares each template against the text exactly as the editor returns it. The
             // editors are then cleared so that ModelToForm fills them.
-            standardDefault = memoStandard.Text;
-            standardBootstrap = memoBootstrap.Text;
-            standardW3CSS = memoW3CSS.Text;
-            memoStandard.Text = "";
-            memoBootstrap.Text = "";
-            memoW3CSS.Text = "";
+            standardDefault = memoStandard.GetContent();
+            standardBootstrap = memoBootstrap.GetContent();
+            standardW3CSS = memoW3CSS.GetContent();
+            memoStandard.SetContent("");
+            memoBootstrap.SetContent("");
+            memoW3CSS.SetContent("");
 
             ModelToForm();
         }
@@ -114,7 +114,7 @@ namespace OrderForm
         /// </summary>
         private void ModelToForm()
         {
-            OFDataModel model = OFProjectLogic.INSTANCE.OFModel;
+            OFDataModel model = OfProjectLogic.Instance.OFModel;
             // Zuerst hole alle zusätzlichen Parameter aus Form
             chkIP.Checked                = model.Ip_informationen;
             chkEmptyFields.Checked       = model.Hide_empty_fields;
@@ -133,33 +133,33 @@ namespace OrderForm
             // loaded for editing.
             if (model.HtmlTemplate == "")
             {
-                memoStandard.Text = ProjectLogic.INSTANCE.GetStandardDefaultTemplate();
+                memoStandard.SetContent(ProjectLogic.Instance.GetStandardDefaultTemplate());
             }
             else
             {
                 // Standardtemplate wird aktuell nur maximal neu zusammen gestellt, falls der Anwender was verändert.
-                memoStandard.Text = model.HtmlTemplate;
+                memoStandard.SetContent(model.HtmlTemplate);
             }
             if (model.HtmlTemplateBootstrap == "")
             {
-                memoBootstrap.Text = ProjectLogic.INSTANCE.GetBootstrapDefaultTemplate();
+                memoBootstrap.SetContent(ProjectLogic.Instance.GetBootstrapDefaultTemplate());
             }
             else
             {
-                memoBootstrap.Text = model.HtmlTemplateBootstrap;
+                memoBootstrap.SetContent(model.HtmlTemplateBootstrap);
             }
             // W3cssData must not be null here or in FormToModel.
-            if (model.W3cssData.HtmlTemplateW3CSS == "")
+            if (model.W3cssData.HtmlTemplateW3Css == "")
             {
-                memoW3CSS.Text = ProjectLogic.INSTANCE.GetW3CSSDefaultTemplate();
+                memoW3CSS.SetContent(ProjectLogic.Instance.GetW3CSSDefaultTemplate());
             }
             else
             {
-                memoW3CSS.Text = model.W3cssData.HtmlTemplateW3CSS;
+                memoW3CSS.SetContent(model.W3cssData.HtmlTemplateW3Css);
             }
 
-            edtFootArea.Text = model.FootCode;
-            edtHeadArea.Text = model.HeadCode;
+            edtFootArea.SetContent(model.FootCode);
+            edtHeadArea.SetContent(model.HeadCode);
             cboBootstrap.Text = model.LinkBootstrap;
             cboJQuery.Text = model.LinkJQuery;
             cboJQueryUI.Text = model.LinkJQueryUI;
@@ -173,7 +173,7 @@ namespace OrderForm
         /// </summary>
         private void FormToModel()
         {
-            OFDataModel model = OFProjectLogic.INSTANCE.OFModel;
+            OFDataModel model = OfProjectLogic.Instance.OFModel;
             model.Ip_informationen          = chkIP.Checked;
             model.Hide_empty_fields         = chkEmptyFields.Checked;
             model.Encoding                  = cboEncoding.Text;
@@ -183,9 +183,9 @@ namespace OrderForm
             model.W3CompactOptions          = chkW3CompactOptions.Checked;
 
             // Template wird aktuell nur maximal neu zusammen gestellt, falls der Anwender was verändert.
-            if (standardDefault != memoStandard.Text)
+            if (standardDefault != memoStandard.GetContent())
             {
-                model.HtmlTemplate = memoStandard.Text;
+                model.HtmlTemplate = memoStandard.GetContent();
             }
             else
             {
@@ -193,9 +193,9 @@ namespace OrderForm
             }
 
             // Template wird aktuell nur maximal neu zusammen gestellt, falls der Anwender was verändert.
-            if (standardBootstrap != memoBootstrap.Text)
+            if (standardBootstrap != memoBootstrap.GetContent())
             {
-                model.HtmlTemplateBootstrap = memoBootstrap.Text;
+                model.HtmlTemplateBootstrap = memoBootstrap.GetContent();
             }
             else
             {
@@ -203,21 +203,21 @@ namespace OrderForm
             }
 
             // Template wird aktuell nur maximal neu zusammen gestellt, falls der Anwender was verändert.
-            if (standardW3CSS != memoW3CSS.Text)
+            if (standardW3CSS != memoW3CSS.GetContent())
             {
-                model.W3cssData.HtmlTemplateW3CSS = memoW3CSS.Text;
+                model.W3cssData.HtmlTemplateW3Css = memoW3CSS.GetContent();
             }
             else
             {
-                model.W3cssData.HtmlTemplateW3CSS = "";
+                model.W3cssData.HtmlTemplateW3Css = "";
             }
 
             model.UseLabelInMail            = chkUseLabelInMail.Checked;
             model.CustomDecimalSeperator    = edtDecSep.Text;
             // SelectedIndex is -1 if nothing is selected, and that value is stored as is.
             model.Tax                       = cboPriceCalc.SelectedIndex;
-            model.FootCode                  = edtFootArea.Text;
-            model.HeadCode                  = edtHeadArea.Text;
+            model.FootCode                  = edtFootArea.GetContent();
+            model.HeadCode                  = edtHeadArea.GetContent();
             model.LinkBootstrap             = cboBootstrap.Text;
             model.LinkJQuery                = cboJQuery.Text;
             model.LinkJQueryUI              = cboJQueryUI.Text;
@@ -254,7 +254,7 @@ namespace OrderForm
           if(MessageBox.Show(Properties.Resources.ExtendedSettingsDialog_ResetTemplateMsg, CommonRes.Question,
             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
           {
-            memoStandard.Text = ProjectLogic.INSTANCE.GetStandardDefaultTemplate();
+            memoStandard.SetContent(ProjectLogic.Instance.GetStandardDefaultTemplate());
           }
         }
 
@@ -263,7 +263,7 @@ namespace OrderForm
            if(MessageBox.Show(Properties.Resources.ExtendedSettingsDialog_ResetTemplateMsg, CommonRes.Question,
              MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
            { 
-             memoBootstrap.Text = ProjectLogic.INSTANCE.GetBootstrapDefaultTemplate();
+             memoBootstrap.SetContent(ProjectLogic.Instance.GetBootstrapDefaultTemplate());
            }
         }
 
@@ -277,7 +277,7 @@ namespace OrderForm
             if(MessageBox.Show(Properties.Resources.ExtendedSettingsDialog_ResetTemplateMsg, CommonRes.Question,
               MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-              memoW3CSS.Text = ProjectLogic.INSTANCE.GetW3CSSDefaultTemplate();
+              memoW3CSS.SetContent(ProjectLogic.Instance.GetW3CSSDefaultTemplate());
             }
         }
 
@@ -286,7 +286,7 @@ namespace OrderForm
         /// </summary>
         private void buttonOpenScripts_Click(object sender, EventArgs e)
         {
-            Process.Start(Path.Combine(GlobalFunctions.GetApplicationPath(), "res\\frameworks"));
+            Process.Start(Path.Combine(CalroTro.GlobalFunctions.GetApplicationPath(), "res\\frameworks"));
         }
 
         /// <summary>
@@ -295,11 +295,12 @@ namespace OrderForm
         /// </summary>
         private void buttonSaveStandard_Click(object sender, EventArgs e)
         {
-            OFAppSettings.LinkW3CSS = cboW3CSS.Text;
-            OFAppSettings.LinkBootstrap = cboBootstrap.Text;
-            OFAppSettings.LinkJQuery = cboJQuery.Text;
-            OFAppSettings.LinkJQueryUI = cboJQueryUI.Text;
-            OFAppSettings.Save();
+            OfAppSettings.LinkW3CSS = cboW3CSS.Text;
+            OfAppSettings.LinkBootstrap = cboBootstrap.Text;
+            OfAppSettings.LinkJQuery = cboJQuery.Text;
+            OfAppSettings.LinkJQueryUI = cboJQueryUI.Text;
+            OfAppSettings.LinkJQueryUICss = cboJQueryUICss.Text;
+            OfAppSettings.Save();
         }
 
         /// <summary>
@@ -358,15 +359,15 @@ namespace OrderForm
             this.chkEmptyFields = new System.Windows.Forms.CheckBox();
             this.chkIP = new System.Windows.Forms.CheckBox();
             this.tabPageTemplateStandard = new System.Windows.Forms.TabPage();
-            this.memoStandard = new HtmlSourceEditor.Editor();
+            this.memoStandard = new LandaBex.Web.HtmlSourceEditor();
             this.labelHintTemplate = new System.Windows.Forms.Label();
             this.buttonResetStandard = new System.Windows.Forms.Button();
             this.tabPageBootstrap = new System.Windows.Forms.TabPage();
-            this.memoBootstrap = new HtmlSourceEditor.Editor();
+            this.memoBootstrap = new LandaBex.Web.HtmlSourceEditor();
             this.labelHintBootstrap = new System.Windows.Forms.Label();
             this.buttonResetBootstrap = new System.Windows.Forms.Button();
             this.tabPageW3CSS = new System.Windows.Forms.TabPage();
-            this.memoW3CSS = new HtmlSourceEditor.Editor();
+            this.memoW3CSS = new LandaBex.Web.HtmlSourceEditor();
             this.chkW3CompactOptions = new System.Windows.Forms.CheckBox();
             this.label1 = new System.Windows.Forms.Label();
             this.buttonResetW3CSS = new System.Windows.Forms.Button();
@@ -388,9 +389,9 @@ namespace OrderForm
             this.cboBootstrap = new System.Windows.Forms.ComboBox();
             this.tabPageHeadAndFootCode = new System.Windows.Forms.TabPage();
             this.groupFoot = new System.Windows.Forms.GroupBox();
-            this.edtFootArea = new HtmlSourceEditor.Editor();
+            this.edtFootArea = new LandaBex.Web.HtmlSourceEditor();
             this.groupHead = new System.Windows.Forms.GroupBox();
-            this.edtHeadArea = new HtmlSourceEditor.Editor();
+            this.edtHeadArea = new LandaBex.Web.HtmlSourceEditor();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.buttonOK = new System.Windows.Forms.Button();
             this.tabControl.SuspendLayout();

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using CalroTro;
-using LanleBex.Utils;
 using OrderFormLogic.Model;
 using OrderFormLogic.Model.Options;
 using OrderFormLogic;
@@ -87,8 +86,9 @@ namespace OrderForm.OrderFormDialogs
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
+            // Setting DialogResult closes the modal dialog once FormClosing accepts it; a Close()
+            // here ran FormClosing a second time under Mono, asking to close and cancel.
             this.DialogResult = DialogResult.OK;
-            this.Close();
         }
 
         private void ArticleDlg_FormClosing(object sender, FormClosingEventArgs e)

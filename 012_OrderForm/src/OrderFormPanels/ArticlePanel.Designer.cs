@@ -8,11 +8,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using LanleBex;
 using FormMakerLogic.Extensions;
-using CommonFormMakerControls.CommonDialogs;
-using Common.CommonDialogs;
 using OrderFormLogic.Model;
 using static OrderFormLogic.Model.ItemField;
-using OrderFormLogic.OrderFormDialogs;
 using FormMakerLogic;
 using CalroTro;
 using OrderForm.Properties;
@@ -38,6 +35,7 @@ namespace OrderForm.OrderFormPanels
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripLabel labelTemplate;
         private ToolStripButton buttonInsertTemplate;
+        private ToolStripButton buttonManageTemplates;
         private ColumnHeader colImage;
         private ListView listViewArticles;
         private ImageList imageList;
@@ -61,7 +59,7 @@ namespace OrderForm.OrderFormPanels
             InitializeComponent();
             if (LicenseManager.UsageMode != LicenseUsageMode.Designtime)
             {
-                OFProjectLogic.INSTANCE.Listeners.Add(this as IModelListener);
+                OfProjectLogic.Instance.Listeners.Add(this as IModelListener);
             }
 
             UpdateToolbar();
@@ -70,7 +68,7 @@ namespace OrderForm.OrderFormPanels
 
         public override void Update(ProjectLogic.NotificationType type, object obj)
         {
-            if (type == ProjectLogic.NotificationType.DealerSettings)
+            if (type == ProjectLogic.NotificationType.TemplateUpdated)
             {
                 UpdateTemplates();
             }
@@ -78,7 +76,7 @@ namespace OrderForm.OrderFormPanels
             if (type == ProjectLogic.NotificationType.Model && obj == null)
             {
                 UpdateFieldList();
-                ProjectLogic.INSTANCE.Update(ProjectLogic.NotificationType.Model, false);
+                ProjectLogic.Instance.Update(ProjectLogic.NotificationType.Model, false);
             }
         }
 
@@ -86,7 +84,7 @@ namespace OrderForm.OrderFormPanels
         {
             listViewArticles.Items.Clear();
 
-            foreach (AItemField field in OFProjectLogic.INSTANCE.OFModel.ItemFields)
+            foreach (AItemField field in OfProjectLogic.Instance.OFModel.ItemFields)
             {
                 ListViewItem lvItem = new ListViewItem();
                 string sVal = "";
@@ -102,13 +100,13 @@ namespace OrderForm.OrderFormPanels
 
                     switch (f.ArtikelTyp)
                     {
-                        case ItemType.Standard:
+                        case ItemType.NONE:
                             lvItem.SubItems.Add(Resources.StandardItem);
                             break;
-                        case ItemType.FixedPrice:
+                        case ItemType.FIXPRICE:
                             lvItem.SubItems.Add(Resources.FixedPriceItem);
                             break;
-                        case ItemType.Checkbox:
+                        case ItemType.CHECKBOX:
                             lvItem.SubItems.Add(Resources.CheckboxItem);
                             break;
                     }
@@ -203,6 +201,7 @@ namespace OrderForm.OrderFormPanels
                 buttonUp.Enabled = true;
                 buttonDown.Enabled = true;
                 editToolStripMenuItem.Visible = true;
+                deleteToolStripMenuItem.Visible = true;
                 fieldAsTemplateToolStripMenuItem.Visible = true;
             }
             if (itemCount > 1)
@@ -228,8 +227,8 @@ namespace OrderForm.OrderFormPanels
             int newIndex = first_selectedIndex - 1;
             _selectedIndex = newIndex;
 
-            OFProjectLogic.INSTANCE.OFModel.ItemFields.Swap(first_selectedIndex, newIndex);
-            OFProjectLogic.INSTANCE.Dirty = true;
+            OfProjectLogic.Instance.OFModel.ItemFields.Swap(first_selectedIndex, newIndex);
+            OfProjectLogic.Instance.Dirty = true;
             Update(ProjectLogic.NotificationType.Model, null);
         }
 
@@ -248,8 +247,8 @@ namespace OrderForm.OrderFormPanels
 
             int newIndex = first_selectedIndex + 1;
             _selectedIndex = newIndex;
-            OFProjectLogic.INSTANCE.OFModel.ItemFields.Swap(first_selectedIndex, newIndex);
-            OFProjectLogic.INSTANCE.Dirty = true;
+            OfProjectLogic.Instance.OFModel.ItemFields.Swap(first_selectedIndex, newIndex);
+            OfProjectLogic.Instance.Dirty = true;
             Update(ProjectLogic.NotificationType.Model, null);
         }
 
@@ -266,9 +265,9 @@ namespace OrderForm.OrderFormPanels
                 for (int i = listViewArticles.SelectedIndices.Count - 1; i >= 0 ; i--)
                 {
                     int selID = listViewArticles.SelectedIndices[i];
-                    OFProjectLogic.INSTANCE.OFModel.ItemFields.RemoveAt(selID);
+                    OfProjectLogic.Instance.OFModel.ItemFields.RemoveAt(selID);
                 }
-                OFProjectLogic.INSTANCE.Dirty = true;
+                OfProjectLogic.Instance.Dirty = true;
                 Update(ProjectLogic.NotificationType.Model, null);
             }
         }
@@ -293,7 +292,8 @@ namespace OrderForm.OrderFormPanels
             ItemIntermediateTextDlg dlg = new ItemIntermediateTextDlg(new TextField());
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                OFProjectLogic.INSTANCE.OFModel.ItemFields.Add(dlg.Field);
+                OfProjectLogic.Instance.OFModel.ItemFields.Add(dlg.Field);
+                OfProjectLogic.Instance.Dirty = true;
                 Update(ProjectLogic.NotificationType.Model, null);
             }
         }
@@ -303,7 +303,8 @@ namespace OrderForm.OrderFormPanels
             ArticleDlg dlg = new ArticleDlg(new ItemField());
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                OFProjectLogic.INSTANCE.OFModel.ItemFields.Add(dlg.Field);
+                OfProjectLogic.Instance.OFModel.ItemFields.Add(dlg.Field);
+                OfProjectLogic.Instance.Dirty = true;
                 Update(ProjectLogic.NotificationType.Model, null);
             }
         }
@@ -322,14 +323,14 @@ namespace OrderForm.OrderFormPanels
 
             int selID = listViewArticles.SelectedIndices[0];
 
-            AItemField field = OFProjectLogic.INSTANCE.OFModel.ItemFields[selID];
+            AItemField field = OfProjectLogic.Instance.OFModel.ItemFields[selID];
             if (field is ItemField)
             {
                 ArticleDlg dlg = new ArticleDlg(field as ItemField);
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    ProjectLogic.INSTANCE.Dirty = true;
-                    OFProjectLogic.INSTANCE.OFModel.ItemFields.Replace(field, dlg.Field);
+                    ProjectLogic.Instance.Dirty = true;
+                    OfProjectLogic.Instance.OFModel.ItemFields.Replace(field, dlg.Field);
                     Update(ProjectLogic.NotificationType.Model, null);
                 }
             }
@@ -338,7 +339,7 @@ namespace OrderForm.OrderFormPanels
                 ItemIntermediateTextDlg dlg = new ItemIntermediateTextDlg(field as TextField);
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    ProjectLogic.INSTANCE.Dirty = true;
+                    ProjectLogic.Instance.Dirty = true;
                     Update(ProjectLogic.NotificationType.Model, null);
                 }
             }
@@ -365,7 +366,7 @@ namespace OrderForm.OrderFormPanels
             }
 
             int selID = listViewArticles.SelectedIndices[0];
-            ItemTemplateLogic.AddField(OFProjectLogic.INSTANCE.OFModel.ItemFields[selID]);
+            ItemTemplateLogic.AddField(OfProjectLogic.Instance.OFModel.ItemFields[selID]);
         }
 
         private void buttonInsertTemplate_Click(object sender, EventArgs e)
@@ -373,10 +374,16 @@ namespace OrderForm.OrderFormPanels
             if (cboTemplate.SelectedIndex != -1)
             {
                 AItemField field = ItemTemplateLogic.GetField(cboTemplate.SelectedIndex);
-                OFProjectLogic.INSTANCE.OFModel.ItemFields.Add(field);
-                OFProjectLogic.INSTANCE.Dirty = true;
+                OfProjectLogic.Instance.OFModel.ItemFields.Add(field);
+                OfProjectLogic.Instance.Dirty = true;
                 Update(ProjectLogic.NotificationType.Model, null);
             }
+        }
+
+        private void buttonManageTemplates_Click(object sender, EventArgs e)
+        {
+            ItemTemplateDlg dlg = new ItemTemplateDlg();
+            dlg.ShowDialog();
         }
 
         /// <summary> 
@@ -414,6 +421,7 @@ namespace OrderForm.OrderFormPanels
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.labelTemplate = new System.Windows.Forms.ToolStripLabel();
             this.buttonInsertTemplate = new System.Windows.Forms.ToolStripButton();
+            this.buttonManageTemplates = new System.Windows.Forms.ToolStripButton();
             this.colImage = new System.Windows.Forms.ColumnHeader();
             this.listViewArticles = new System.Windows.Forms.ListView();
             this.colName = new System.Windows.Forms.ColumnHeader();
@@ -456,7 +464,8 @@ namespace OrderForm.OrderFormPanels
             this.toolStripSeparator2,
             this.labelTemplate,
             this.cboTemplate,
-            this.buttonInsertTemplate});
+            this.buttonInsertTemplate,
+            this.buttonManageTemplates});
             resources.ApplyResources(this.toolStrip1, "toolStrip1");
             this.toolStrip1.Name = "toolStrip1";
             // 
@@ -514,6 +523,13 @@ namespace OrderForm.OrderFormPanels
             resources.ApplyResources(this.buttonInsertTemplate, "buttonInsertTemplate");
             this.buttonInsertTemplate.Name = "buttonInsertTemplate";
             this.buttonInsertTemplate.Click += new System.EventHandler(this.buttonInsertTemplate_Click);
+            // 
+            // buttonManageTemplates
+            // 
+            this.buttonManageTemplates.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            resources.ApplyResources(this.buttonManageTemplates, "buttonManageTemplates");
+            this.buttonManageTemplates.Name = "buttonManageTemplates";
+            this.buttonManageTemplates.Click += new System.EventHandler(this.buttonManageTemplates_Click);
             // 
             // colImage
             // 

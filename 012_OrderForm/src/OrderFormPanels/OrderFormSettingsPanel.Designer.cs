@@ -13,6 +13,11 @@ namespace OrderForm.OrderFormPanels {
             if (LicenseManager.UsageMode != LicenseUsageMode.Designtime) {
                 InitializeBindings();
             }
+            buttonSettings.Click += buttonSettings_Click;
+        }
+
+        private void buttonSettings_Click(object sender, System.EventArgs e) {
+            new ExtendedSettingsDialog().ShowDialog();
         }
 
         public override void InitializeBindings() {
@@ -22,7 +27,7 @@ namespace OrderForm.OrderFormPanels {
             }
 
             if(this.chkGenerateID != null){
-                OrderFormLogic.Model.OFDataModel ofData = OrderFormLogic.OFProjectLogic.INSTANCE.OFModel;
+                OrderFormLogic.Model.OFDataModel ofData = OrderFormLogic.OfProjectLogic.Instance.OFModel;
                 this.chkGenerateID.DataBindings.Add("Checked", ofData, "GenerateId", true, DataSourceUpdateMode.OnPropertyChanged);
             }
         }

@@ -23,12 +23,12 @@ namespace OrderForm.OrderFormPanels
             InitializeComponent();
 
             // In the designer there is no project model to bind to or listen on. This check keeps
-            // the designer from touching OFProjectLogic.INSTANCE.
+            // the designer from touching OfProjectLogic.Instance.
             if (LicenseManager.UsageMode != LicenseUsageMode.Designtime)
             {
                 InitializeBindings();
 
-                OFProjectLogic.INSTANCE.Listeners.Add(this);
+                OfProjectLogic.Instance.Listeners.Add(this);
                 // The direct-debit tab is taken off the tab control at run time, but its controls
                 // are still bound to the model below. Their values load and save even though the
                 // user never sees the tab.
@@ -42,7 +42,7 @@ namespace OrderForm.OrderFormPanels
         {
             if (DesignMode) { return; }
 
-            var paymentData = OFProjectLogic.INSTANCE.OFModel.PaymentData;
+            var paymentData = OfProjectLogic.Instance.OFModel.PaymentData;
             PaypalPaymentData ppayment = paymentData.PaypalPaymentData;
             SepaDebitData sepaData = paymentData.SepaDebitData;
             BankTransferData banktransferData = paymentData.BankTransferData;
@@ -74,7 +74,7 @@ namespace OrderForm.OrderFormPanels
             edtPaymailMailtext.DataBindings.Add("Text", ppayment, "EmailText", true, DataSourceUpdateMode.OnPropertyChanged);
             cboCurrency.DataBindings.Add("Text", ppayment, "Currency", true, DataSourceUpdateMode.OnPropertyChanged);
 
-            PaymentLabelData labelDescription = OFProjectLogic.INSTANCE.OFModel.PaymentData.PaymentLabelData;
+            PaymentLabelData labelDescription = OfProjectLogic.Instance.OFModel.PaymentData.PaymentLabelData;
             edtPayment.DataBindings.Add("Text", labelDescription, "EdtPayment", true, DataSourceUpdateMode.OnPropertyChanged);
             edtPrepayment.DataBindings.Add("Text", labelDescription, "EdtPrepayment", true, DataSourceUpdateMode.OnPropertyChanged);
             edtPrepaymentLabel.DataBindings.Add("Text", labelDescription, "EdtPrepaymentLabel", true, DataSourceUpdateMode.OnPropertyChanged);
@@ -130,8 +130,8 @@ namespace OrderForm.OrderFormPanels
         {
             if (chkActivateBankTransfer.Checked && chkPayment.Checked)
             {
-                OFProjectLogic.INSTANCE.Model.ChkAbsender = true;
-                OFProjectLogic.INSTANCE.Update(ProjectLogic.NotificationType.ModelChanged, null);
+                OfProjectLogic.Instance.Model.ChkAbsender = true;
+                OfProjectLogic.Instance.Update(ProjectLogic.NotificationType.ModelChanged, null);
             }
         }
 
@@ -149,7 +149,7 @@ namespace OrderForm.OrderFormPanels
 
         private void button1_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(OFProjectLogic.INSTANCE.OFModel.PaymentData.Active.ToString());
+            MessageBox.Show(OfProjectLogic.Instance.OFModel.PaymentData.Active.ToString());
         }
 
         #endregion UI Events

@@ -35,24 +35,24 @@ namespace OrderFormLogic.Export
             {
                 exporter = new StandardOrderFormExport();
                 exporter.IsHtmlExport = isHtmlExport;
-                paymentGenerator = new PaymentGenerator(@"res\templates\standard\payment.html", OfProjectLogic.Instance.OFModel);
-                templateFile = "template.htm";
+                paymentGenerator = new PaymentGenerator("res/templates/standard/payment.html", OfProjectLogic.Instance.OFModel);
+                templateFile = "templates/standard/template.htm";
             }
 
             if (FormMakerLogic.ProjectLogic.Instance.Model.ComboFormType == 1)
             {
                 exporter = new BootstrapOrderFormExport();
                 exporter.IsHtmlExport = isHtmlExport;
-                paymentGenerator = new PaymentGenerator(@"res\templates\bootstrap\payment.html", OfProjectLogic.Instance.OFModel);
-                templateFile = "template_bootstrap.htm";
+                paymentGenerator = new PaymentGenerator("res/templates/bootstrap/payment.html", OfProjectLogic.Instance.OFModel);
+                templateFile = "templates/bootstrap/template_bootstrap.htm";
             }
 
             if (FormMakerLogic.ProjectLogic.Instance.Model.ComboFormType == 2)
             {
                 exporter = new W3CSSOrderFormExport();
                 exporter.IsHtmlExport = isHtmlExport;
-                paymentGenerator = new PaymentGenerator(@"res\templates\w3css\payment.html", OfProjectLogic.Instance.OFModel);
-                templateFile = "template_w3css.htm";
+                paymentGenerator = new PaymentGenerator("res/templates/w3css/payment.html", OfProjectLogic.Instance.OFModel);
+                templateFile = "templates/w3css/template_w3css.htm";
             }
 
             // Added after the style is chosen so every style gets the same strategy before
