@@ -1,4 +1,5 @@
 using FormMakerLogic;
+using FormMakerLogic.Export;
 using OrderFormLogic.Model;
 
 namespace OrderFormLogic
@@ -36,6 +37,22 @@ namespace OrderFormLogic
         public void SetFormType(int formType)
         {
             Model.ComboFormType = formType;
+        }
+
+        // The order form's own page templates, which the settings dialogs show and restore.
+        public override string GetStandardDefaultTemplate()
+        {
+            return ExportHelper.OpenTextFileFromAppPath("templates/standard/template.htm");
+        }
+
+        public override string GetBootstrapDefaultTemplate()
+        {
+            return ExportHelper.OpenTextFileFromAppPath("templates/bootstrap/template_bootstrap.htm");
+        }
+
+        public override string GetW3CSSDefaultTemplate()
+        {
+            return ExportHelper.OpenTextFileFromAppPath("templates/w3css/template_w3css.htm");
         }
     }
 }
