@@ -1,4 +1,6 @@
 using CommonFormMakerControlsWPF.ViewModels.Dialogs;
+using CommonFormMakerControlsWPF.ViewModels.Dialogs.ExportWizard;
+using FormMakerLogic;
 using FormMakerLogic.Validation;
 using Xunit;
 
@@ -25,6 +27,21 @@ namespace CommonFormMakerControlsWPF.Tests
 
             vm.CommandOk.Execute(null);
             Assert.True(DialogResult == true && _closed);
+        }
+
+        [Fact]
+        public void ExportWizardPagesShowTheSavedIframeSettings()
+        {
+            ProjectLogic.Instance.New();
+            var iframe = ProjectLogic.Instance.Model.ExportWizardData.StandardIFrame;
+            iframe.Width = "640";
+            iframe.Name = "contact";
+
+            var vm = new StandardIframePageViewModel();
+
+            Assert.Equal("640", vm.Width);
+            Assert.Equal("contact", iframe.Name);
+            Assert.Contains("640", vm.Html);
         }
     }
 }

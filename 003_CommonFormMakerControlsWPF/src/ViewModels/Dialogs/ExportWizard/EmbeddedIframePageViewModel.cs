@@ -46,8 +46,7 @@ namespace CommonFormMakerControlsWPF.ViewModels.Dialogs.ExportWizard
                 return;
             }
 
-            // Each setter called here writes all current fields back to the model and regenerates
-            // the HTML.
+            // ModelToViewModel fills the fields; UpdateHtml then writes them back and builds the HTML.
             ModelToViewModel();
             UpdateHtml();
         }
@@ -56,14 +55,14 @@ namespace CommonFormMakerControlsWPF.ViewModels.Dialogs.ExportWizard
         {
             IFrameData model = ProjectLogic.Instance.Model.ExportWizardData.EmbeddedIFrame;
 
-            Height = model.Height;
-            Width = model.Width;
-            Name = model.Name;
-            CompressHtml = model.CompressHtml;
-            FrameBorder = model.Frameborder;
-            Responsive = model.Responsive;
-            Scrollbars = model.Scrollbars;
-            AllowTransparentBackground = model.Transparent;
+            _height = model.Height;
+            _width = model.Width;
+            _name = model.Name;
+            _compressHtml = model.CompressHtml;
+            _frameBorder = model.Frameborder;
+            _responsive = model.Responsive;
+            _scrollbars = model.Scrollbars;
+            _allowTransparentBackground = model.Transparent;
         }
 
         /// <summary>

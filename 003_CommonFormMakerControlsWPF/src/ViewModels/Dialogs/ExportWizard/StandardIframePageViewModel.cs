@@ -68,29 +68,28 @@ namespace CommonFormMakerControlsWPF.ViewModels.Dialogs.ExportWizard
 
 
         /// <summary>
-        /// Every setter here runs UpdateHtml, which first writes all fields back to the model. A
-        /// model with an empty file name therefore gets "form.html" written back as soon as that
-        /// default is applied.
+        /// Reads into the fields, not the setters: each setter runs UpdateHtml, which writes all
+        /// fields back to the model before the rest of it is read.
         /// </summary>
         public void ModelToViewModel()
         {
             IFrameData model = ProjectLogic.Instance.Model.ExportWizardData.StandardIFrame;
 
-            Height = model.Height;
-            Width = model.Width;
-            Name = model.Name;
-            Url = model.FileName;
+            _height = model.Height;
+            _width = model.Width;
+            _name = model.Name;
+            _url = model.FileName;
 
             // An empty file name falls back to "form.html"; a null one is kept.
-            if (Url == "")
+            if (_url == "")
             {
-                Url = "form.html";
+                _url = "form.html";
             }
 
-            FrameBorder = model.Frameborder;
-            Responsive = model.Responsive;
-            Scrollbars = model.Scrollbars;
-            AllowTransparentBackground = model.Transparent;
+            _frameBorder = model.Frameborder;
+            _responsive = model.Responsive;
+            _scrollbars = model.Scrollbars;
+            _allowTransparentBackground = model.Transparent;
         }
 
         /// <summary>
