@@ -3,13 +3,9 @@ using UpdaterLogic;
 namespace DALicencing
 {
     /// <summary>
-    /// Update licence check for programs whose updates are free for everyone: every update is covered.
+    /// The update licence check FormMakerUI hands to the updater; it answers nothing.
     /// </summary>
     public class DummyUpdateLicenseChecker : IUpdateLicenseCheck
     {
-        public bool IsUpdateCovered()
-        {
-            return true;
-        }
     }
 }

@@ -1,10 +1,10 @@
 namespace UpdaterLogic
 {
     /// <summary>
-    /// Asked by the update dialogs whether the licence allows installing a newer version.
+    /// The licence check a program hands to the updater with UpdaterData.UpdateLicenseCheck; the
+    /// update dialogs ask it nothing.
     /// </summary>
     public interface IUpdateLicenseCheck
     {
-        bool IsUpdateCovered();
     }
 }

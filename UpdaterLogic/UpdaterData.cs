@@ -39,7 +39,7 @@ namespace UpdaterLogic
         public bool TerminateApplicationOnUpdate { get; set; }
 
         /// <summary>
-        /// Tells whether the licence covers an update; null means every update is covered.
+        /// The program's licence check for updates (see IUpdateLicenseCheck).
         /// </summary>
         public IUpdateLicenseCheck UpdateLicenseCheck { get; set; }
 

@@ -46,10 +46,6 @@ namespace UpdaterUI
                 labelVersions.Text += "\r\nThis is the newest version.";
                 return;
             }
-            if (_data.UpdateLicenseCheck != null && !_data.UpdateLicenseCheck.IsUpdateCovered())
-            {
-                labelVersions.Text += "\r\nYour licence does not cover this update.";
-            }
             linkDownload.Text = _info.DownloadURL;
             linkDownload.Visible = true;
         }

@@ -40,10 +40,6 @@ namespace UpdaterWpf
                 TextVersions.Text += "\r\nThis is the newest version.";
                 return;
             }
-            if (_data.UpdateLicenseCheck != null && !_data.UpdateLicenseCheck.IsUpdateCovered())
-            {
-                TextVersions.Text += "\r\nYour licence does not cover this update.";
-            }
             RunDownload.Text = _info.DownloadURL;
             TextDownload.Visibility = Visibility.Visible;
         }

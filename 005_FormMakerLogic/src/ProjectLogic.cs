@@ -34,15 +34,15 @@ namespace FormMakerLogic
             OpenFormProject = LoadProject,
             Create = LoadProject,
             TitleChanged = LoadProject,
-            /// <summary>The stored field templates or form-mailer links changed.</summary>
+            /// <summary>The stored field or item templates or the form-mailer links changed.</summary>
             TemplateUpdated,
             TEMPLATE = TemplateUpdated,
             AddModel = TemplateUpdated,
-            UploadFinished,
+            UploadFinished = TemplateUpdated,
+            DealerSettings = TemplateUpdated,
             DataChanged,
             Item,
-            Sender,
-            DealerSettings
+            Sender
         }
 
         private static ProjectLogic _instance;

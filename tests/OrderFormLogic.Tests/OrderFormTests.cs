@@ -126,7 +126,7 @@ namespace OrderFormLogic.Tests
         [Fact]
         public void ExportToFileWritesUtf8WhenTheSettingsDialogSaysUtf8()
         {
-            NewOrderForm().Encoding = "UTF-8";
+            NewOrderForm().Encoding = "utf-8";
             string file = Path.GetTempFileName();
             Exporter.Instance.ExportToFile(file, true);
             Assert.Contains("XL - +2,50 €", File.ReadAllText(file, System.Text.Encoding.UTF8));

@@ -52,7 +52,7 @@ namespace CommonFormMakerControls.MainFormPanels
         private void UpdateFormmailers()
         {
             List<String> list = FormmailerLogic.Get();
-            // Cleared first so reloading after each change of the list doesn't duplicate entries.
+            // Cleared first so reloading after each upload doesn't duplicate entries.
             cboFormMailer.combo.Items.Clear();
             foreach (String s in list)
                 cboFormMailer.combo.Items.Add(s);
@@ -63,8 +63,7 @@ namespace CommonFormMakerControls.MainFormPanels
         public override void Update(ProjectLogic.NotificationType type, object obj)
         {
             base.Update(type, obj);
-            // FormmailerLogic.Set reports a changed form-mailer list as TemplateUpdated.
-            if (type == ProjectLogic.NotificationType.TemplateUpdated)
+            if (type == ProjectLogic.NotificationType.UploadFinished)
                 UpdateFormmailers();
             // Also set explicitly after a load. If the value changes, CheckStateChanged runs and
             // unchecks it again when there is no "email" field.

@@ -3,7 +3,6 @@ using FormMakerLogic.Export.W3CSS;
 using FormMakerLogic.Fields;
 using FormMakerLogic.Model;
 using System;
-using System.IO;
 using System.Text;
 
 namespace FormMakerLogic.Export
@@ -58,7 +57,7 @@ namespace FormMakerLogic.Export
         public static string GenerateCss()
         {
             string templateFile = ModelHelper.GetTemplateFileNameForTemplate("tooltip", "css");
-            StringBuilder sb = new StringBuilder(CalroTro.FileLogic.TextFiles.OpenAppTextFile(Path.Combine("res", "tooltips", templateFile)));
+            StringBuilder sb = new StringBuilder(CalroTro.FileLogic.TextFiles.OpenAppTextFile("res\\tooltips\\" + templateFile));
 
             sb.Replace("/*width*/", ProjectLogic.Instance.Model.TooltipWidth.ToString());
             // The margin is half the width, so a tooltip 200 wide gets a margin of 100. This lets

@@ -68,7 +68,7 @@ namespace OrderForm.OrderFormPanels
 
         public override void Update(ProjectLogic.NotificationType type, object obj)
         {
-            if (type == ProjectLogic.NotificationType.TemplateUpdated)
+            if (type == ProjectLogic.NotificationType.DealerSettings)
             {
                 UpdateTemplates();
             }

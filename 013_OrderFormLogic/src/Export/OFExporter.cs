@@ -35,7 +35,7 @@ namespace OrderFormLogic.Export
             {
                 exporter = new StandardOrderFormExport();
                 exporter.IsHtmlExport = isHtmlExport;
-                paymentGenerator = new PaymentGenerator("res/templates/standard/payment.html", OfProjectLogic.Instance.OFModel);
+                paymentGenerator = new PaymentGenerator(@"res\templates\standard\payment.html", OfProjectLogic.Instance.OFModel);
                 templateFile = "templates/standard/template.htm";
             }
 
@@ -43,7 +43,7 @@ namespace OrderFormLogic.Export
             {
                 exporter = new BootstrapOrderFormExport();
                 exporter.IsHtmlExport = isHtmlExport;
-                paymentGenerator = new PaymentGenerator("res/templates/bootstrap/payment.html", OfProjectLogic.Instance.OFModel);
+                paymentGenerator = new PaymentGenerator(@"res\templates\bootstrap\payment.html", OfProjectLogic.Instance.OFModel);
                 templateFile = "templates/bootstrap/template_bootstrap.htm";
             }
 
@@ -51,7 +51,7 @@ namespace OrderFormLogic.Export
             {
                 exporter = new W3CSSOrderFormExport();
                 exporter.IsHtmlExport = isHtmlExport;
-                paymentGenerator = new PaymentGenerator("res/templates/w3css/payment.html", OfProjectLogic.Instance.OFModel);
+                paymentGenerator = new PaymentGenerator(@"res\templates\w3css\payment.html", OfProjectLogic.Instance.OFModel);
                 templateFile = "templates/w3css/template_w3css.htm";
             }
 
@@ -62,7 +62,7 @@ namespace OrderFormLogic.Export
 
             // Only for iso-8859-1 output, where currency symbols in the generated text are
             // converted to HTML form before the file is saved.
-            if (string.Equals(FormMakerLogic.ProjectLogic.Instance.Model.Encoding, "iso-8859-1", StringComparison.OrdinalIgnoreCase))
+            if (FormMakerLogic.ProjectLogic.Instance.Model.Encoding == "iso-8859-1")
             {
                 resultHtml = CalroTro.Web.WebStringUtils.ConvertCurrencyToHtml(resultHtml);
             }
@@ -188,7 +188,7 @@ namespace OrderFormLogic.Export
         {
             var resultHtml = GenerateHtml(isHtmlExport);
 
-            if (string.Equals(FormMakerLogic.ProjectLogic.Instance.Model.Encoding, "utf-8", StringComparison.OrdinalIgnoreCase))
+            if (FormMakerLogic.ProjectLogic.Instance.Model.Encoding == "utf-8")
             {
                 FormMakerLogic.FileSystem.SaveFileUTF8(fileName, resultHtml);
             }

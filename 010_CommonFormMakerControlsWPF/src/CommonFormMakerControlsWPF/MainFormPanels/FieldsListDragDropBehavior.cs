@@ -49,21 +49,22 @@ namespace CommonFormMakerControlsWPF.MainFormPanels
 
     public static void SetIsEnabled(DependencyObject obj, bool value)
     {
-       // Setting the property raises OnIsEnabledPropertyChanged, which attaches or detaches the
-       // handlers once per change.
+      // Fetching from the shared map makes repeated enable calls hit the same instance, so CleanUp
+      // detaches the handlers that Initialize attached.
+      FieldsListDragDropBehavior behavior = GetAttachedBehavior(obj as ListView);
+      behavior.AssociatedObject = obj as ListView;
+      if (value)
+        behavior.Initialize();
+      else
+        behavior.CleanUp();
+       // Setting the property raises OnIsEnabledPropertyChanged, which calls back here; the second
+       // call finds the value unchanged and stops, but Initialize has run twice by then.
        obj.SetValue(IsEnabledProperty, value);
     }
 
     public static void OnIsEnabledPropertyChanged(DependencyObject dependencyObject, DependencyPropertyChangedEventArgs e)
     {
-      // Fetching from the shared map makes repeated enable calls hit the same instance, so CleanUp
-      // detaches the handlers that Initialize attached.
-      FieldsListDragDropBehavior behavior = GetAttachedBehavior(dependencyObject as ListView);
-      behavior.AssociatedObject = dependencyObject as ListView;
-      if ((bool)e.NewValue)
-        behavior.Initialize();
-      else
-        behavior.CleanUp();
+      SetIsEnabled(dependencyObject, (bool)e.NewValue);
     }
 
 

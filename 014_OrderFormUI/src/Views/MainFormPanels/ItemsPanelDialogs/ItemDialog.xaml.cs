@@ -148,11 +148,9 @@ namespace OrderFormUI.Views.MainFormPanels.ItemsPanelDialogs
 
         private void ButtonOk_OnClick(object sender, RoutedEventArgs e)
         {
-            // Checked before DialogResult is set: a close cancelled by the check in Closing resets
-            // DialogResult, and the Close below would then end the dialog as cancelled.
-            if (!this.DoValidation()) return;
+            // Setting DialogResult closes the dialog once Closing accepts it; a Close() after it
+            // ran Closing again with DialogResult reset, ending the dialog as cancelled.
             this.DialogResult = true;
-            this.Close();
         }
 
         private bool DoValidation()
