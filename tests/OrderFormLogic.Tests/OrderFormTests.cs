@@ -156,13 +156,19 @@ namespace OrderFormLogic.Tests
                 + " preisUpdateArt(); document.title = f.b_gesamt.value + '|' + f.b_mwst.value + '|' + (tax ? f.b_gesamt_summe.value : '');</script>";
             File.WriteAllText(page, File.ReadAllText(page).Replace("</body>", set.Replace("tax ?", tax == 1 ? "true ?" : "false ?") + "</body>"));
 
-            string profile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            var p = Process.Start(new ProcessStartInfo("/usr/bin/chromium", "--headless --no-sandbox --disable-gpu --disable-background-networking --user-data-dir=" + profile + " --dump-dom file://" + page)
-            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            string dom = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
+            // A second try only where a busy machine let chromium end without a page.
+            string title = "";
+            for (int attempt = 0; attempt < 2 && title == ""; attempt++)
+            {
+                string profile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+                var p = Process.Start(new ProcessStartInfo("/usr/bin/chromium", "--headless --no-sandbox --disable-gpu --disable-background-networking --user-data-dir=" + profile + " --dump-dom file://" + page)
+                { UseShellExecute = false, RedirectStandardOutput = true });
+                string dom = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                title = Regex.Match(dom, "<title>(.*?)</title>").Groups[1].Value;
+            }
 
-            Assert.Equal(expected, Regex.Match(dom, "<title>(.*?)</title>").Groups[1].Value);
+            Assert.Equal(expected, title);
         }
     }
 }
