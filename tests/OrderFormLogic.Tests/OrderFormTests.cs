@@ -151,24 +151,21 @@ namespace OrderFormLogic.Tests
             m.DecimalPlace = decimalPlace;
             m.CustomDecimalSeperator = separator;
 
-            string page = OfProjectLogic.Instance.ExportToTemp();
+            // A copy of its own beside it: other test projects export to the same temp file meanwhile.
+            string exported = OfProjectLogic.Instance.ExportToTemp();
+            string page = Path.Combine(Path.GetDirectoryName(exported), Guid.NewGuid() + ".html");
+            File.Copy(exported, page);
             string set = "<script>var f = document.forms[0]; f.b_anz0.value = 2; f.b_opt0_2.selectedIndex = 1; f.b_anz3.checked = true;"
                 + " preisUpdateArt(); document.title = f.b_gesamt.value + '|' + f.b_mwst.value + '|' + (tax ? f.b_gesamt_summe.value : '');</script>";
             File.WriteAllText(page, File.ReadAllText(page).Replace("</body>", set.Replace("tax ?", tax == 1 ? "true ?" : "false ?") + "</body>"));
 
-            // A second try only where a busy machine let chromium end without a page.
-            string title = "";
-            for (int attempt = 0; attempt < 2 && title == ""; attempt++)
-            {
-                string profile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-                var p = Process.Start(new ProcessStartInfo("/usr/bin/chromium", "--headless --no-sandbox --disable-gpu --disable-background-networking --user-data-dir=" + profile + " --dump-dom file://" + page)
-                { UseShellExecute = false, RedirectStandardOutput = true });
-                string dom = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                title = Regex.Match(dom, "<title>(.*?)</title>").Groups[1].Value;
-            }
+            string profile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            var p = Process.Start(new ProcessStartInfo("/usr/bin/chromium", "--headless --no-sandbox --disable-gpu --disable-background-networking --user-data-dir=" + profile + " --dump-dom file://" + page)
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            string dom = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
 
-            Assert.Equal(expected, title);
+            Assert.Equal(expected, Regex.Match(dom, "<title>(.*?)</title>").Groups[1].Value);
         }
     }
 }
