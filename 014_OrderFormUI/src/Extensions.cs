@@ -29,15 +29,5 @@ namespace OrderFormUI
             list.Move(high, low);
             if (low + 1 < high) list.Move(low + 1, high);
         }
-
-        /// <summary>
-        /// Only the first match is replaced; if oldItem is absent IndexOf gives -1 and the indexer
-        /// throws.
-        /// </summary>
-        public static void Replace<T>(this ObservableCollection<T> list, T oldItem, T newItem)
-        {
-            int index = list.IndexOf(oldItem);
-            list[index] = newItem;
-        }
     }
 }

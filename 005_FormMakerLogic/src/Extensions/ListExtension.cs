@@ -5,7 +5,7 @@ namespace FormMakerLogic.Extensions {
         /// <summary>
         /// Both indexes must be valid; the same index twice leaves the list unchanged.
         /// </summary>
-        public static void Swap<T>(this List<T> list, int index1, int index2) {
+        public static void Swap<T>(this IList<T> list, int index1, int index2) {
             T i = list[index1];
             list[index1] = list[index2];
             list[index2] = i;
@@ -25,7 +25,7 @@ namespace FormMakerLogic.Extensions {
         /// Only the first match is replaced; if oldItem is absent IndexOf gives -1 and the indexer
         /// throws.
         /// </summary>
-        public static void Replace<T>(this List<T> list, T oldItem, T newItem) {
+        public static void Replace<T>(this IList<T> list, T oldItem, T newItem) {
             int index = list.IndexOf(oldItem);
             list[index] = newItem;
         }
