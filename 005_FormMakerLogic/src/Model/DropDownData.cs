@@ -12,6 +12,10 @@ namespace FormMakerLogic.Model
         /// </summary>
         public const string TYPE = "TDropDownField";
 
+        /// <summary>
+        /// Only Vorgabewert, Groesse, Felder and Multiple are saved; Items is neither saved nor
+        /// loaded here.
+        /// </summary>
         private bool multiple = false;
         private string vorgabewert = "";
         private string groesse = "1";
@@ -49,15 +53,6 @@ namespace FormMakerLogic.Model
             LoadSaveLogic.AddElement(doc, n, "groesse", groesse);
             LoadSaveLogic.AddElement(doc, n, "felder", felder);
             LoadSaveLogic.AddElement(doc, n, "multiple", multiple);
-            XmlElement items = doc.CreateElement("items");
-            n.AppendChild(items);
-            foreach (var item in Items)
-            {
-                XmlElement e = doc.CreateElement("item");
-                LoadSaveLogic.AddElement(doc, e, "value", item.Value);
-                LoadSaveLogic.AddElement(doc, e, "label", item.Label);
-                items.AppendChild(e);
-            }
         }
 
         /// <summary>
@@ -77,11 +72,6 @@ namespace FormMakerLogic.Model
             // Stored item lists are converted by CompatTools.ReplaceHashWithReturn before use,
             // while Save writes felder back unchanged.
             Felder = CompatTools.ReplaceHashWithReturn(LoadSaveLogic.GetNode(n, "felder", ""));
-            Items.Clear();
-            foreach (XmlNode e in n.SelectNodes("items/item"))
-            {
-                Items.Add(new ValueLabel { Value = LoadSaveLogic.GetNode(e, "value", ""), Label = LoadSaveLogic.GetNode(e, "label", "") });
-            }
         }
 
         /// <summary>

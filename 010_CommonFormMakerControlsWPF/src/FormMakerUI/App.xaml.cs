@@ -73,14 +73,6 @@ namespace FormMakerUI
                 Thread.CurrentThread.CurrentUICulture = ci;
                 initDone = true;
 
-                ExceptionHandling.GlobalExceptionLogic.KillAppOnException = true;
-                ExceptionHandling.GlobalExceptionLogic.AddHandler();
-                ExceptionHandling.GlobalExceptionLogic.Sending = new ExceptionHandling.Sending.HttpSender
-                {
-                    Subject = "Fehlerbericht DA-FormMaker",
-                    PostUrl = "https://vendor.example/error_reporting.php"
-                };
-
                 var mainWin = new MainWindow();
                 // Switched back only after the main window exists, so closing it ends the app
                 // again.

@@ -268,7 +268,7 @@ namespace FormMakerUI.ViewModels
         /// </summary>
         private void CopyHtmlAction()
         {
-            LanleBex.DAClipboard.CopyToClipboard(Exporter.Instance.GenerateHtml(true));
+            ClipboardHelper.CopyToClipboard(Exporter.Instance.GenerateHtml(true));
             MainWindowService.ShowInfoMessage(FormMakerUI.Properties.Resources.MainForm_txtMainFrmCopyToClipboard1, CommonRes.Information);
         }
 
