@@ -177,7 +177,7 @@ namespace FormMakerLogic
             doc.Save(_fileName);
             Dirty = false;
             RecentlyUsedFiles.GetInstance().AddProject(_fileName);
-            Update(NotificationType.TitleChanged, null);
+            Update(NotificationType.LoadProject, null);
         }
 
         public virtual void SaveAs(string fileName)

@@ -61,15 +61,15 @@ namespace CalroTro {
         }
 
         /// <summary>
-        /// URL-checken
-        /// </summary>
-        /// <summary>
         /// An unset checkbox state (null) counts as false.
         /// </summary>
         public static bool NullableBool(bool? value) {
             return value == true;
         }
 
+        /// <summary>
+        /// URL-checken
+        /// </summary>
         public static bool IsUrlValid(string url) {
             Regex rx = new Regex(@"((http|https):\/\/)([-a-zA-Z0-9.]{2,256}\.[a-z]{2,4})\b(?:\/[-a-zA-Z0-9@:%_\+.~#?&//=]*)?", RegexOptions.Compiled | RegexOptions.IgnoreCase);
             return rx.IsMatch(url);

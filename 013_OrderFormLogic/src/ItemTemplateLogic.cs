@@ -61,7 +61,7 @@ namespace OrderFormLogic
 
             doc.Save(GetPath());
 
-            ProjectLogic.Instance.Update(ProjectLogic.NotificationType.TEMPLATE, null);
+            ProjectLogic.Instance.Update(ProjectLogic.NotificationType.TemplateUpdated, null);
         }
 
         public static void AddField(AItemField field)

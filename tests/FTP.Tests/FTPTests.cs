@@ -71,10 +71,9 @@ namespace FTP.Tests {
             FTPSetting.AppName = "FTPTests-" + Guid.NewGuid().ToString("N");
             var profile = Setting("/forms/sub");
             FTPSetting.SaveProfiles(new[] { Setting(), profile });
-            var found = FTPSetting.GetProfile(profile.ID);
+            var found = FTPSetting.LoadProfiles().Single(p => p.ID == profile.ID);
             Assert.Equal(new object[] { "127.0.0.1", _ftp.Port, FtpServerFixture.User, FtpServerFixture.Password, "/forms/sub" },
                 new object[] { found.Host, found.Port, found.User, found.Password, found.Directories });
-            Assert.Null(FTPSetting.GetProfile("unknown"));
             Directory.Delete(CalroTro.GlobalFunctions.GetAppDataPath(FTPSetting.AppName), true);
         }
     }

@@ -51,7 +51,6 @@ namespace FormMakerLogic.Tests
         {
             var single = new SingleLineData { Name = "name", Beschriftung = "Name", BeschriftungNach = "after", TooltipText = "tip", Meldung = "msg", Pattern = "[a-z]+", Pflicht = true, Cookie = true, CheckboxField = true, WidthPercent = 40, Vorgabewert = "x", Groesse = "20", MaxLaenge = "50", Vorgabeloeschen = true, Pflichttyp = 5, MindestLaenge = "3" };
             var dropDown = new DropDownData { Felder = "a\r\nb", Multiple = true, Groesse = "3", Vorgabewert = "b" };
-            dropDown.Items.Add(new ValueLabel { Value = "1", Label = "one" });
             var list = new CheckboxListData { Name = "list", SingleLine = true };
             list.Checkboxes.Add(new CheckboxData { Name = "c1", Checked = true });
             list.Checkboxes.Add(new CheckboxData { Name = "c2", Vorgabewert = "yes" });
@@ -150,7 +149,7 @@ namespace FormMakerLogic.Tests
             Assert.True(Logic.Saved);
             Assert.False(Logic.Dirty);
             Assert.Equal("contact.daf", Logic.GetShownFileName());
-            Assert.Contains(ProjectLogic.NotificationType.TitleChanged, Notifications);
+            Assert.Contains(ProjectLogic.NotificationType.LoadProject, Notifications);
             Assert.Equal(file, RecentlyUsedFiles.GetInstance().Items[0]);
 
             Logic.Model.EdtTitel = "Contact us";

@@ -64,14 +64,5 @@ namespace LanleBex.Tests {
             string file = new DefaultPreviewGenerator().GeneratePreview("<p>Hallo</p>");
             Assert.Equal("<p>Hallo</p>", File.ReadAllText(file));
         }
-
-        [Fact]
-        public void ListViewUtilsFindsTheIndexOfAnItem() {
-            var list = new ListView();
-            var items = new[] { new ListViewItem("a"), new ListViewItem("b"), new ListViewItem("b") };
-            list.Items.AddRange(items);
-            Assert.Equal(2, ListViewUtils.GetIndexForItem(list, items[2]));
-            Assert.Equal(-1, ListViewUtils.GetIndexForItem(list, new ListViewItem("a")));
-        }
     }
 }

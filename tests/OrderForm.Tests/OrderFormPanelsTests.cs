@@ -184,27 +184,17 @@ namespace OrderForm.Tests
         }
 
         [Fact]
-        public void SavedTemplateShowsInTheToolbarUntilDeletedInManageTemplates()
+        public void SavedTemplateShowsInTheToolbar()
         {
             Model.ItemFields.Add(new ItemField { Name = "Shirt" });
             var panel = Host(new ArticlePanel());
-            OfProjectLogic.Instance.Update(ProjectLogic.NotificationType.Model, null);
+            OfProjectLogic.Instance.Update(ProjectLogic.NotificationType.ModelUpdated, null);
             var list = F<ListView>(panel, "listViewArticles");
             list.Items[0].Selected = true;
             Assert.True(F<ToolStripMenuItem>(panel, "deleteToolStripMenuItem").Available);
             Click(panel, "fieldAsTemplateToolStripMenuItem");
             var combo = F<ToolStripComboBox>(panel, "cboTemplate");
             Assert.Equal(new object[] { "Shirt" }, combo.Items.Cast<object>());
-
-            OnDialog<ItemTemplateDlg>(dlg =>
-            {
-                F<ListBox>(dlg, "listTemplates").SelectedIndex = 0;
-                OnDialog<Form>(box => box.DialogResult = DialogResult.Yes);
-                dlg.buttonDelete.PerformClick();
-                dlg.buttonClose.PerformClick();
-            });
-            Click(panel, "buttonManageTemplates");
-            Assert.Empty(combo.Items);
         }
 
         [Fact]

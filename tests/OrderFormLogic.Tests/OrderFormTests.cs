@@ -142,10 +142,6 @@ namespace OrderFormLogic.Tests
         [InlineData(1, 3, ".", "38.910|5.910|33.000")]
         public void PageScriptComputesTotalAndVat(int tax, int decimalPlace, string separator, string expected)
         {
-            if (!File.Exists("/usr/bin/chromium"))
-            {
-                return;
-            }
             var m = NewOrderForm();
             m.Tax = tax;
             m.DecimalPlace = decimalPlace;

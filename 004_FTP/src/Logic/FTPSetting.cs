@@ -52,14 +52,6 @@ namespace FTP.Logic
             }
         }
 
-        /// <summary>
-        /// The saved profile with this ID, or null.
-        /// </summary>
-        public static FTPSetting GetProfile(string id)
-        {
-            return LoadProfiles().FirstOrDefault(p => p.ID == id);
-        }
-
         private static string GetFileName()
         {
             return Path.Combine(GlobalFunctions.GetAppDataPath(AppName), FILENAME);

@@ -35,7 +35,6 @@ namespace OrderForm.OrderFormPanels
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripLabel labelTemplate;
         private ToolStripButton buttonInsertTemplate;
-        private ToolStripButton buttonManageTemplates;
         private ColumnHeader colImage;
         private ListView listViewArticles;
         private ImageList imageList;
@@ -380,12 +379,6 @@ namespace OrderForm.OrderFormPanels
             }
         }
 
-        private void buttonManageTemplates_Click(object sender, EventArgs e)
-        {
-            ItemTemplateDlg dlg = new ItemTemplateDlg();
-            dlg.ShowDialog();
-        }
-
         /// <summary> 
         /// Verwendete Ressourcen bereinigen.
         /// </summary>
@@ -421,7 +414,6 @@ namespace OrderForm.OrderFormPanels
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.labelTemplate = new System.Windows.Forms.ToolStripLabel();
             this.buttonInsertTemplate = new System.Windows.Forms.ToolStripButton();
-            this.buttonManageTemplates = new System.Windows.Forms.ToolStripButton();
             this.colImage = new System.Windows.Forms.ColumnHeader();
             this.listViewArticles = new System.Windows.Forms.ListView();
             this.colName = new System.Windows.Forms.ColumnHeader();
@@ -464,8 +456,7 @@ namespace OrderForm.OrderFormPanels
             this.toolStripSeparator2,
             this.labelTemplate,
             this.cboTemplate,
-            this.buttonInsertTemplate,
-            this.buttonManageTemplates});
+            this.buttonInsertTemplate});
             resources.ApplyResources(this.toolStrip1, "toolStrip1");
             this.toolStrip1.Name = "toolStrip1";
             // 
@@ -523,13 +514,6 @@ namespace OrderForm.OrderFormPanels
             resources.ApplyResources(this.buttonInsertTemplate, "buttonInsertTemplate");
             this.buttonInsertTemplate.Name = "buttonInsertTemplate";
             this.buttonInsertTemplate.Click += new System.EventHandler(this.buttonInsertTemplate_Click);
-            // 
-            // buttonManageTemplates
-            // 
-            this.buttonManageTemplates.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            resources.ApplyResources(this.buttonManageTemplates, "buttonManageTemplates");
-            this.buttonManageTemplates.Name = "buttonManageTemplates";
-            this.buttonManageTemplates.Click += new System.EventHandler(this.buttonManageTemplates_Click);
             // 
             // colImage
             // 

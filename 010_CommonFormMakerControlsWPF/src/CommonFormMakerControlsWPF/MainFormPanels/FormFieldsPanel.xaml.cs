@@ -50,18 +50,18 @@ namespace CommonFormMakerControlsWPF.MainFormPanels
 
         public override void Update(ProjectLogic.NotificationType type, object obj)
         {
-            if (type == ProjectLogic.NotificationType.TEMPLATE)
+            if (type == ProjectLogic.NotificationType.TemplateUpdated)
             {
                 UpdateTemplates();
             }
             // A new or loaded project: its fields, all unfolded.
-            if (type == ProjectLogic.NotificationType.LoadProject || type == ProjectLogic.NotificationType.Create)
+            if (type == ProjectLogic.NotificationType.LoadProject)
             {
                 _collapsed.Clear();
                 UpdateFieldList();
             }
             // Fields changed elsewhere (this panel sends it too, see FieldsChanged).
-            if (type == ProjectLogic.NotificationType.ModelUpdated || type == ProjectLogic.NotificationType.PropListsChanged)
+            if (type == ProjectLogic.NotificationType.ModelUpdated)
             {
                 UpdateFieldList();
             }
@@ -121,7 +121,7 @@ namespace CommonFormMakerControlsWPF.MainFormPanels
         {
             ProjectLogic.Instance.Dirty = true;
             UpdateFieldList();
-            ProjectLogic.Instance.Update(ProjectLogic.NotificationType.PropListsChanged, null);
+            ProjectLogic.Instance.Update(ProjectLogic.NotificationType.ModelUpdated, null);
         }
 
         /// <summary>

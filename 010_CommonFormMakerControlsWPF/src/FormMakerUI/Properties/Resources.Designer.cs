@@ -277,6 +277,15 @@ namespace FormMakerUI.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to File uploads in the copy.
+        /// </summary>
+        public static string ExtendedSettingsDialog_FileUploadsInCopy {
+            get {
+                return ResourceManager.GetString("ExtendedSettingsDialog_FileUploadsInCopy", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Form ID.
         /// </summary>
         public static string ExtendedSettingsDialog_FormId {
