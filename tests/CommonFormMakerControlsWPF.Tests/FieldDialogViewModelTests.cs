@@ -133,6 +133,14 @@ namespace CommonFormMakerControlsWPF.Tests
         }
 
         [Fact]
+        public void CalendarDialogKeepsTheDefaultDate()
+        {
+            var field = new CalendarData { Name = "date", Vorgabewert = "24.12.2027" };
+            Open(new CalendarFieldDialogViewModel(), field).CommandOk.Execute(null);
+            Assert.Equal("24.12.2027", field.Vorgabewert);
+        }
+
+        [Fact]
         public void TooltipDesignIsWrittenToTheProjectOnOk()
         {
             var vm = Open(new CheckBoxDialogViewModel(), new CheckboxData { Name = "agree" });

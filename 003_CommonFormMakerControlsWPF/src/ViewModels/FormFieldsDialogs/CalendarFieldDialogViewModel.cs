@@ -114,6 +114,7 @@ namespace CommonFormMakerControlsWPF.ViewModels.FormFieldsDialogs
             this.MaxLaenge = this.CalFormField.MaxLaenge;
             this.MouseOverHintAvailable = this.CalFormField.MouseOverHintAvailable;
             this.MouseOverHintUnavailable = this.CalFormField.MouseOverHintUnavailable;
+            this.Vorgabewert = this.CalFormField.Vorgabewert;
             this.Vorgabeloeschen = this.CalFormField.Vorgabeloeschen;
             this.StartYear = this.CalFormField.StartYear;
             this.EndYear = this.CalFormField.EndYear;
