@@ -81,6 +81,19 @@ namespace FormMakerLogic.Tests
             Assert.Contains(Enumerable.Range(1, 7), i => html.Contains(LogicResources.ResourceManager.GetString("CreatedWithTestVersion" + i)));
         }
 
+        [Fact]
+        public void StandardRadioGroupHasTheIdsTheRequiredScriptClears()
+        {
+            Model.ComboFormType = 0;
+            Model.FormFields.Add(Field(new RadioButtonData { Felder = "m\r\nf", Meldung = "Choose one" }, "gender", "Gender"));
+
+            string html = Exporter.Instance.GenerateHtml();
+
+            Assert.Contains("getElementById('gender0').setCustomValidity('')", html);
+            Assert.Contains("id=\"gender0\"", html);
+            Assert.Contains("id=\"gender1\"", html);
+        }
+
         [Theory]
         [InlineData("utf-8", "Größe €", 65001)]
         [InlineData("iso-8859-1", "Größe &euro;", 28591)]

@@ -37,6 +37,7 @@ namespace FormMakerLogic.Export.Standard
 			string[] sa = _data.Felder.Split(new[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries);
 
 			bool isFirstElement = true;
+			int count = 0;
 
 			foreach (string t in sa)
 			{
@@ -51,7 +52,7 @@ namespace FormMakerLogic.Export.Standard
 					label = parts[1];
 				}
 
-				htmlRadioButtonsCode += "<input type=\"radio\" name=\"" + _data.Name + "\" id=\"" + _data.Name + "\" value=\"" + value + "\"";
+				htmlRadioButtonsCode += "<input type=\"radio\" name=\"" + _data.Name + "\" id=\"" + _data.Name + count++ + "\" value=\"" + value + "\"";
 				if (CSS)
 				{
 					htmlRadioButtonsCode += " class=\"field\"";
