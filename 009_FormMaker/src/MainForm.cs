@@ -616,7 +616,7 @@ namespace FormMaker
                 MessageBox.Show(CalroTro.CommonRes.ErrorTempFolder, CalroTro.CommonRes.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            string unencodedHtml = File.ReadAllText(tempFile);
+            string unencodedHtml = File.ReadAllText(tempFile, System.Text.Encoding.GetEncoding(ProjectLogic.Instance.Model.Encoding));
 
             FormMakerLogic.UploadService.UploadInfo info = new FormMakerLogic.UploadService.UploadInfo();
             info.Html = unencodedHtml;
