@@ -124,6 +124,17 @@ namespace OrderFormLogic.Tests
         }
 
         [Fact]
+        public void W3CssExportHeadsTheRowSumsWithTheRowSumLabel()
+        {
+            var m = NewOrderForm(2);
+            m.EdtGesamtpreis = "Sum";
+            m.EdtGesamtLabel = "Grand total";
+            string html = Exporter.Instance.GenerateHtml(true);
+            Assert.Contains("<p><strong>Sum</strong></p>", html);
+            Assert.DoesNotContain("<p><strong>Grand total</strong></p>", html);
+        }
+
+        [Fact]
         public void ExportToFileWritesUtf8WhenTheSettingsDialogSaysUtf8()
         {
             NewOrderForm().Encoding = "utf-8";

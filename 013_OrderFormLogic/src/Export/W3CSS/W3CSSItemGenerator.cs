@@ -123,7 +123,7 @@ namespace OrderFormLogic.Export.W3CSS
             code += "	</div>" + Environment.NewLine;
             code += "	<div class=\"w3-quarter w3-right-align priceoutput\">" + Environment.NewLine;
 
-            code += "	<p><strong>" + m.EdtGesamtLabel + "</strong></p>" + Environment.NewLine;
+            code += "	<p><strong>" + m.EdtGesamtpreis + "</strong></p>" + Environment.NewLine;
 
             // Selectable items start with a total of zero; fixed-price items show their price as
             // total from the start.
