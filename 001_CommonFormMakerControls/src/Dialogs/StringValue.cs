@@ -73,7 +73,7 @@ namespace CommonFormMakerControls.Dialogs
                     }
                 }
             }
-            return retVal.Distinct().ToList();
+            return retVal == null ? null : retVal.Distinct().ToList();
         }
 
         #endregion Public Methods
