@@ -58,7 +58,7 @@ namespace CommonFormMakerControls.FormFieldDialogs
 
 
             // The model's items are rebuilt from the list rows, in their on-screen order. Rows
-            // removed by Delete only leave the model here.
+            // removed by Delete have already left the model.
             field.Items.Clear();
 
             foreach (ListViewItem item in listItems.Items)
@@ -180,7 +180,11 @@ namespace CommonFormMakerControls.FormFieldDialogs
             // Removing from the highest selected index down keeps the lower indices still to be
             // removed valid.
             for (int i = listItems.SelectedIndices.Count - 1; i >= 0; i--)
-                listItems.Items.RemoveAt(listItems.SelectedIndices[i]);
+            {
+                int index = listItems.SelectedIndices[i];
+                GetField().Items.RemoveAt(index);
+                listItems.Items.RemoveAt(index);
+            }
         }
 
         /// <summary>
