@@ -190,16 +190,16 @@ namespace CommonFormMakerControlsWPF.MainFormPanels {
                                             int sourceIndex = targetList.IndexOf(dropped);
 
                                             if (pos == TreeListViewDropPosition.Before)
-                                                targetList.Move(sourceIndex, targetIndex);
+                                                targetList.Move(sourceIndex, sourceIndex < targetIndex ? targetIndex - 1 : targetIndex);
                                             else {
 
                                                 // bad bad bad
                                                 try {
 
-                                                    int pos2 = targetIndex + 1;
+                                                    int pos2 = sourceIndex < targetIndex ? targetIndex : targetIndex + 1;
                                                     if (pos2 >= targetList.Count)
                                                         pos2--;
-                                                    targetList.Move(sourceIndex, targetIndex);
+                                                    targetList.Move(sourceIndex, pos2);
 
                                                 }
 
@@ -241,7 +241,7 @@ namespace CommonFormMakerControlsWPF.MainFormPanels {
                                     else if (targetFieldData is MultiColumnField) {
 
                                         // gehen keine multimcolumns rein
-                                        if (dropped is MultiColumnField)
+                                        if (dropped is MultiColumnField || dropped is MultiPageField)
                                             return;
 
                                         // nur wenn das dragobject keine multicolumn ist, darf in diese verschoben werden
