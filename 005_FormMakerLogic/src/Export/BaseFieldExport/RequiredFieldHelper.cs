@@ -21,7 +21,7 @@ namespace FormMakerLogic.Export.BaseFieldExport
                 {
                     if (first)
                     {
-                        result += " oninvalid=\"this.setCustomValidity('" + formField.Meldung + "')\"";
+                        result += " oninvalid=\"this.setCustomValidity('" + EscapeMessage(formField.Meldung) + "')\"";
                     }
 
                     result += " onclick=\"document.getElementById('" + formField.Name + "0').setCustomValidity('')\"";
@@ -44,7 +44,7 @@ namespace FormMakerLogic.Export.BaseFieldExport
 
                 if (formField.Meldung != "")
                 {
-                    result += " oninvalid=\"this.setCustomValidity('" + formField.Meldung + "')\"" + System.Environment.NewLine;
+                    result += " oninvalid=\"this.setCustomValidity('" + EscapeMessage(formField.Meldung) + "')\"" + System.Environment.NewLine;
                     result +="\toninput=\"this.setCustomValidity('')\"";
                 }
 
@@ -87,6 +87,12 @@ namespace FormMakerLogic.Export.BaseFieldExport
             }
 
             return result;
+        }
+
+        private static string EscapeMessage(string message)
+        {
+            string script = message.Replace("\\", "\\\\").Replace("'", "\\'");
+            return System.Net.WebUtility.HtmlEncode(script);
         }
 
         public const string Email = @"^[^@\s]+@[^@\s]+\.[^@\s]+$";
