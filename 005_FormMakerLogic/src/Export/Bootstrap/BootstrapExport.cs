@@ -276,11 +276,11 @@ namespace FormMakerLogic.Export.Bootstrap
             switch (_m.Bootstrap_ComboFormFieldSize)
             {
                 case 1:
-                    add = ".form-group-sm ";
+                    add = ".input-group-sm ";
                     break;
 
                 case 2:
-                    add = ".form-group-lg ";
+                    add = ".input-group-lg ";
                     break;
             }
 
