@@ -34,20 +34,27 @@ namespace FormMakerLogic.Export
         /// <returns></returns>
         public static bool IsTooltipIconDesign(string tooltipText)
         {
-            // The icon design is on only for the info and question hint styles; every other style,
-            // such as TextHint, falls back to plain text tooltips.
-            bool isInfo = ProjectLogic.Instance.Model.TooltipStyle.Style == TPSyles.InfoHint;
-            bool isQuestion = ProjectLogic.Instance.Model.TooltipStyle.Style == TPSyles.QuestionHint;
-            // An empty or whitespace-only text always gives false. Callers that pass "" therefore
-            // only ask whether the project style is an icon style.
+            // An empty or whitespace-only text always gives false.
             bool hasText = !String.IsNullOrWhiteSpace(tooltipText);
 
-            if ((isInfo || isQuestion) && hasText)
+            if (IsTooltipIconDesign() && hasText)
             {
                 return true;
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// Asks only whether the project style is an icon style, whatever any field's text.
+        /// </summary>
+        public static bool IsTooltipIconDesign()
+        {
+            // The icon design is on only for the info and question hint styles; every other style,
+            // such as TextHint, falls back to plain text tooltips.
+            bool isInfo = ProjectLogic.Instance.Model.TooltipStyle.Style == TPSyles.InfoHint;
+            bool isQuestion = ProjectLogic.Instance.Model.TooltipStyle.Style == TPSyles.QuestionHint;
+            return isInfo || isQuestion;
         }
 
         /// <summary>
@@ -69,8 +76,7 @@ namespace FormMakerLogic.Export
             sb.Replace("/*fontcolor*/", ProjectLogic.Instance.Model.TooltipFontColor);
             sb.Replace("/*bordercolor*/", ProjectLogic.Instance.Model.TooltipBorderColor);
 
-            // Passing "" asks only about the style, never about any field's text.
-            if (IsTooltipIconDesign(""))
+            if (IsTooltipIconDesign())
             {
                 // In the icon design the box sits just above the icon, and its left edge is half
                 // the icon size: 20 / 2 gives 10px.
@@ -175,7 +181,7 @@ namespace FormMakerLogic.Export
             string content = "";
 
             // Outside the icon design nothing is returned, not even the column.
-            if (IsTooltipIconDesign(""))
+            if (IsTooltipIconDesign())
             {
                 // The column is emitted even when this field has no tooltip text. This keeps field
                 // rows aligned with rows whose fields do have icons.
@@ -207,7 +213,7 @@ namespace FormMakerLogic.Export
         {
             string content = "";
 
-            if (IsTooltipIconDesign(""))
+            if (IsTooltipIconDesign())
             {
                 // Opened with the Bootstrap column but closed with the W3CSS end-div constant.
                 content += BootstrapConsts.BOOTSTRAP_COL1 + Environment.NewLine;
