@@ -15,7 +15,10 @@ namespace FormMakerLogic.Model
             }
             set
             {
+                var changed = _uploadid != value;
                 Set(() => UploadID, ref _uploadid, value);
+                if (changed)
+                    OnUploadIDChanged?.Invoke(this, value);
             }
         }
 
