@@ -39,9 +39,16 @@ namespace CalroTro.Web
         public static bool IsValidHex(string hexColor)
         {
             if (hexColor.StartsWith("#")) {
-                return hexColor.Length == 7 || hexColor.Length == 4;
+                return (hexColor.Length == 7 || hexColor.Length == 4) && IsHexDigits(hexColor.Substring(1));
             }
-            return hexColor.Length == 6 || hexColor.Length == 3;
+            return (hexColor.Length == 6 || hexColor.Length == 3) && IsHexDigits(hexColor);
+        }
+
+        private static bool IsHexDigits(string value)
+        {
+            foreach (char c in value)
+                if (!System.Uri.IsHexDigit(c)) return false;
+            return true;
         }
     }
 
