@@ -209,7 +209,10 @@ namespace LandaBex.Web
         private void pwPreview_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             _busy = false;
-            webBrowser.Navigate(e.Result as string);
+            if (e.Error == null)
+            {
+                webBrowser.Navigate(e.Result as string);
+            }
             // This resumes drawing after the SuspendDrawing call in DoGeneratePreview.
             UIUtils.ResumeDrawing(splitContainer.Panel2);
         }
