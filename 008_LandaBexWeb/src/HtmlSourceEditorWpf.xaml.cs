@@ -75,6 +75,10 @@ namespace LandaBex.Web
         private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             _busy = false;
+            if (e.Error != null)
+            {
+                return;
+            }
             // The result is the file path returned by PreviewGenerator, and the browser navigates
             // to it.
             WebBrowser.Navigate((string)e.Result);
