@@ -448,8 +448,8 @@ namespace FormMaker
 
         /// <summary>
         /// Returns only Cancel or No, never Yes. A clean project returns No without asking. Yes
-        /// saves through the Save button path and then reports No, so callers only need to test for
-        /// Cancel before discarding the project.
+        /// saves through the Save button path and then reports No, or Cancel if no file was chosen,
+        /// so callers only need to test for Cancel before discarding the project.
         /// </summary>
         private DialogResult DoSaveCheck()
         {
@@ -465,6 +465,10 @@ namespace FormMaker
                 {
                     // Passing null is fine here because the handler uses neither argument.
                     buttonSave_Click(null, null);
+                    if (!ProjectLogic.Instance.Saved)
+                    {
+                        return DialogResult.Cancel;
+                    }
                 }
             }
             return DialogResult.No;
