@@ -49,22 +49,21 @@ namespace CommonFormMakerControlsWPF.MainFormPanels
 
     public static void SetIsEnabled(DependencyObject obj, bool value)
     {
-      // Fetching from the shared map makes repeated enable calls hit the same instance, so CleanUp
-      // detaches the handlers that Initialize attached.
-      FieldsListDragDropBehavior behavior = GetAttachedBehavior(obj as ListView);
-      behavior.AssociatedObject = obj as ListView;
-      if (value)
-        behavior.Initialize();
-      else
-        behavior.CleanUp();
-       // Setting the property raises OnIsEnabledPropertyChanged, which calls back here; the second
-       // call finds the value unchanged and stops, but Initialize has run twice by then.
+       // Setting the property raises OnIsEnabledPropertyChanged, which attaches or detaches the
+       // handlers once.
        obj.SetValue(IsEnabledProperty, value);
     }
 
     public static void OnIsEnabledPropertyChanged(DependencyObject dependencyObject, DependencyPropertyChangedEventArgs e)
     {
-      SetIsEnabled(dependencyObject, (bool)e.NewValue);
+      // Fetching from the shared map makes repeated enable calls hit the same instance, so CleanUp
+      // detaches the handlers that Initialize attached.
+      FieldsListDragDropBehavior behavior = GetAttachedBehavior(dependencyObject as ListView);
+      behavior.AssociatedObject = dependencyObject as ListView;
+      if ((bool)e.NewValue)
+        behavior.Initialize();
+      else
+        behavior.CleanUp();
     }
 
 
@@ -223,8 +222,8 @@ namespace CommonFormMakerControlsWPF.MainFormPanels
         }
         else if (currentFormField is MultiColumnField) // multicolumn -> child MultiColumnField
         {
-          // Column containers cannot contain other column containers.
-          if (dropFormField is MultiColumnField)
+          // Column containers cannot contain other column containers or pages.
+          if (dropFormField is MultiColumnField || dropFormField is MultiPageField)
             return;
 
           MultiColumnField currentField = (MultiColumnField)currentFormField;
