@@ -321,8 +321,8 @@ namespace FormMakerUI.ViewModels
         }
 
         /// <summary>
-        /// Returns false only when the user cancels. If Yes leads to Save As and that dialog is
-        /// cancelled, this still returns true and the caller goes on.
+        /// Returns false when the user cancels, or when Yes leads to Save As and that dialog is
+        /// cancelled.
         /// </summary>
         private bool DoSaveCheck()
         {
@@ -333,6 +333,10 @@ namespace FormMakerUI.ViewModels
                 {
                     case MessageBoxResult.Yes:
                         SaveAction();
+                        if (!ProjectLogic.Instance.Saved)
+                        {
+                            return false;
+                        }
                         break;
                     case MessageBoxResult.Cancel:
                         return false;
