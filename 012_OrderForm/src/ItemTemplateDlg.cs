@@ -47,11 +47,8 @@ namespace OrderForm
                     {
                         heading = textField.Text.WithMaxLength(40);
                     }
-                    // A text block whose heading and text are both empty adds no row.
-                    if (heading != "")
-                    {
-                        listTemplates.Items.Add(heading);
-                    }
+                    // A text block whose heading and text are both empty adds an empty row, so rows keep template indexes.
+                    listTemplates.Items.Add(heading);
                 }
             }
         }
