@@ -209,12 +209,12 @@ namespace OrderFormLogic.Export
                 if (_ofModel.ItemFields[i] is ItemField)
                 {
                     ItemField field = (ItemField)_ofModel.ItemFields[i];
-                    // Name and article number go into the value attribute unescaped, so quotes in
-                    // them break the markup.
-                    ret += "  <input type=\"hidden\" name=\"b_name" + i + "\" value=\"" + field.Name + "\">" + Environment.NewLine;
+                    // Name and article number go into the value attribute with double quotes
+                    // written as entities.
+                    ret += "  <input type=\"hidden\" name=\"b_name" + i + "\" value=\"" + EscapeAttributeQuotes(field.Name) + "\">" + Environment.NewLine;
                     ret += "  <input type=\"hidden\" name=\"b_preis" + i + "\" value=\"" + NumberFormatter.ConvertPriceToString(field.Preis) + "\">" + Environment.NewLine;
                     ret += "  <input type=\"hidden\" name=\"b_mwst" + i + "\" value=\"" + NumberFormatter.ConvertPriceToString(field.Mwst) + "\">" + Environment.NewLine;
-                    ret += "  <input type=\"hidden\" name=\"b_bestnr" + i + "\" value=\"" + field.ArtikelNummer + "\">" + Environment.NewLine;
+                    ret += "  <input type=\"hidden\" name=\"b_bestnr" + i + "\" value=\"" + EscapeAttributeQuotes(field.ArtikelNummer) + "\">" + Environment.NewLine;
                     ret += "  <input type=\"hidden\" name=\"b_opt_count" + i + "\" value=\"" + field.Optionen.Count + "\">" + Environment.NewLine;
                     for (int j = 0; j < field.Optionen.Count; j++)
                     {
@@ -231,7 +231,7 @@ namespace OrderFormLogic.Export
                         {
                             ret += "  <input type=\"hidden\" name=\"b_opt_type" + i + "_" + j + "\" value=\"Price\">" + Environment.NewLine;
                         }
-                        ret += "  <input type=\"hidden\" name=\"b_optname" + i + "_" + j + "\" value=\"" + opt.NameLabel + "\">" + Environment.NewLine;
+                        ret += "  <input type=\"hidden\" name=\"b_optname" + i + "_" + j + "\" value=\"" + EscapeAttributeQuotes(opt.NameLabel) + "\">" + Environment.NewLine;
                     }
                     // Fixed-price articles always submit a quantity of 1.
                     if (field.ArtikelTyp == ItemField.ItemType.FIXPRICE)
@@ -243,6 +243,11 @@ namespace OrderFormLogic.Export
 
 
             return ret;
+        }
+
+        private static string EscapeAttributeQuotes(string s)
+        {
+            return s == null ? s : s.Replace("\"", "&quot;");
         }
 
         /// <summary>
