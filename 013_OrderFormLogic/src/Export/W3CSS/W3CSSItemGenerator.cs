@@ -71,7 +71,7 @@ namespace OrderFormLogic.Export.W3CSS
 
             if (m.W3CompactOptions)
             {
-                code += "</div>" + Environment.NewLine;
+                code += "</div>" + (_itemField.Image.Base64 != "" ? "</div>" : "") + Environment.NewLine;
             }
 
             if (_itemField.Optionen.Count > 0)
