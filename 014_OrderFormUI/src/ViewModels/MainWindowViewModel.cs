@@ -375,11 +375,12 @@ namespace OrderFormUI.ViewModels
             {
                 var result = MainWindowService.SaveFileQuestion();
                 // Yes saves and continues (Save As if the project was never saved). No continues
-                // without saving. Only Cancel stops the caller.
+                // without saving. Cancel, or cancelling the Save As dialog, stops the caller.
                 switch (result)
                 {
                     case MessageBoxResult.Yes:
                         SaveAction();
+                        if (!OfProjectLogic.Instance.Saved) return false;
                         break;
                     case MessageBoxResult.No:
                         break;
