@@ -9,6 +9,8 @@ namespace OrderFormUI.Views
     /// </summary>
     public partial class ItemTemplateDialog
     {
+        private readonly System.Collections.Generic.List<int> rowIndices = new System.Collections.Generic.List<int>();
+
         public ItemTemplateDialog()
         {
             InitializeComponent();
@@ -16,21 +18,25 @@ namespace OrderFormUI.Views
         }
 
         /// <summary>
-        /// Rows are added in the order Load returns the templates, and the delete handler passes
-        /// the list position straight to DeleteField.
+        /// Rows are added in the order Load returns the templates, and each row records the
+        /// stored position that the delete handler passes to DeleteField.
         /// </summary>
         void UpdateTemplates()
         {
             var items = OrderFormLogic.ItemTemplateLogic.Load();
             listTemplates.Items.Clear();
+            rowIndices.Clear();
+            int storedIndex = -1;
 
             foreach (var field in items)
             {
+                storedIndex++;
                 if (field is OrderFormLogic.Model.ItemField)
                 {
                     // add item as string to list
                     string text = (field as OrderFormLogic.Model.ItemField).Name.WithMaxLength(40);
                     listTemplates.Items.Add(text);
+                    rowIndices.Add(storedIndex);
                 }
 
                 if (field is OrderFormLogic.Model.TextField)
@@ -42,7 +48,7 @@ namespace OrderFormUI.Views
                     // characters; a text field with neither gets no row.
                     if(textfield.Heading!="") { text = textfield.Heading.WithMaxLength(40); }
                     else { text = textfield.Text.WithMaxLength(40); }
-                    if (text!="") { listTemplates.Items.Add(text); }
+                    if (text!="") { listTemplates.Items.Add(text); rowIndices.Add(storedIndex); }
                     
                 }
             }
@@ -62,7 +68,7 @@ namespace OrderFormUI.Views
             var result = MessageBox.Show(Properties.Resources.ItemTemplateDialog_DeleteEntry, CalroTro.CommonRes.Confirmation, MessageBoxButton.YesNo, MessageBoxImage.Question);
             if (result == MessageBoxResult.Yes)
             {
-                DeleteEntry(index);
+                DeleteEntry(rowIndices[index]);
                 // Reload so the list matches the stored templates after the removal.
                 UpdateTemplates();
             }
