@@ -33,8 +33,8 @@ namespace FormMakerLogic.Export.W3CSS
 
                 code = code + "<div class=\"w3-row\">" + Environment.NewLine;
 
-                // The tooltip test is made with an empty text, not with this field's tooltip.
-                code = code + ExportHelper.GenerateTabs(1) + (TooltipGenerator.IsTooltipIconDesign("") ? W3CSSConsts.W3COL11 : "");
+                // The tooltip test asks only about the style, not about this field's tooltip.
+                code = code + ExportHelper.GenerateTabs(1) + (TooltipGenerator.IsTooltipIconDesign() ? W3CSSConsts.W3COL11 : "");
 
                 foreach (AFormFieldData subField in this._multiColField.SubFields)
                 {
@@ -50,6 +50,7 @@ namespace FormMakerLogic.Export.W3CSS
                     code = code + "</div>" + Environment.NewLine;
                 }
 
+                code = code + (TooltipGenerator.IsTooltipIconDesign() ? W3CSSConsts.END_DIV + Environment.NewLine : "");
                 code = code + TooltipGenerator.TooltipIconHMTLW3(_multiColField, 1);
 
                 code = code + "</div>" + Environment.NewLine;
