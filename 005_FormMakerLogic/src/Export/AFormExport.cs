@@ -1322,13 +1322,13 @@ namespace FormMakerLogic.Export
                     if (String.IsNullOrWhiteSpace(checkboxList.Meldung))
                     {
                         // The \\\" in C# becomes \" in the output, so the label quotes stay inside
-                        // a double-quoted JavaScript string. A custom Meldung is inserted exactly
-                        // as typed.
+                        // a double-quoted JavaScript string. A custom Meldung gets its quotes
+                        // escaped the same way.
                         messageString = LogicResources.CheckboxListDefaultError + " \\\"" + WebStringUtils.StripHTML(checkboxList.Beschriftung) + "\\\" " + LogicResources.CheckboxListDefaultErrorEnd;
                     }
                     else
                     {
-                        messageString = checkboxList.Meldung;
+                        messageString = ExportHelper.EscapeQuotes(checkboxList.Meldung);
                     }
 
                     // Insert fields to the template and integrate them
@@ -1390,7 +1390,7 @@ namespace FormMakerLogic.Export
                     }
                     else
                     {
-                        messageString = signatureField.Meldung;
+                        messageString = ExportHelper.EscapeQuotes(signatureField.Meldung);
                     }
 
                     // Insert fields to the template and integrate them
