@@ -217,7 +217,7 @@ namespace CommonFormMakerControlsWPF.MainFormPanels {
                                             // container is refused once that container holds four
                                             // subfields.
                                             AFormFieldData parent = ModelHelper.GetParentField(targetFieldData, fields);
-                                            if (parent != null && parent is MultiColumnField && parent.SubFields.Count >= 4)
+                                            if (parent != null && parent is MultiColumnField && parent.SubFields.Count >= Consts.MAX_MULTI_COL_FIELDS)
                                                 return;
 
 
@@ -249,7 +249,7 @@ namespace CommonFormMakerControlsWPF.MainFormPanels {
 
                                         // A column container holds at most four subfields, so a
                                         // fifth is refused.
-                                        if (multiField.SubFields.Count >= 4)
+                                        if (multiField.SubFields.Count >= Consts.MAX_MULTI_COL_FIELDS)
                                             return;
 
                                         var lis = dropped.GetListContainingField(fields);

@@ -210,7 +210,7 @@ namespace CommonFormMakerControlsWPF.MainFormPanels
             var parentField = ModelHelper.GetParentField(currentFormField, allFormFields);
 
             // no more than 4 colums allowed
-            if (parentField != null && parentField is MultiColumnField && parentField.SubFields.Count >= 4)
+            if (parentField != null && parentField is MultiColumnField && parentField.SubFields.Count >= Consts.MAX_MULTI_COL_FIELDS)
               return;
 
             // Remove first, then insert after the target; currentIndex was taken before removal,
@@ -228,7 +228,7 @@ namespace CommonFormMakerControlsWPF.MainFormPanels
 
           MultiColumnField currentField = (MultiColumnField)currentFormField;
 
-          if (currentField.SubFields.Count >= 4)
+          if (currentField.SubFields.Count >= Consts.MAX_MULTI_COL_FIELDS)
             return;
 
           dropFieldParentList.Remove(dropFormField);
