@@ -140,7 +140,7 @@ namespace OrderFormUI
         private void ButtonBase_OnClick(object sender, RoutedEventArgs e)
         {
             MessageBox.Show(OfProjectLogic.Instance.OFModel.ComboFormType.ToString());
-            OfProjectLogic.Instance.OFModel.ComboFormType = 2;
+            OfProjectLogic.Instance.OFModel.ComboFormType = Consts.W3CSS_FORM;
             MessageBox.Show(OfProjectLogic.Instance.OFModel.ComboFormType.ToString());
         }
 

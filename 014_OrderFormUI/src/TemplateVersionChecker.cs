@@ -19,11 +19,11 @@ namespace OrderFormUI
             var model = OfProjectLogic.Instance.OFModel;
             switch (model.ComboFormType)
             {
-                case 0:
+                case Consts.STANDARD_FORM:
                     return IsOld(model.HtmlTemplate, ProjectLogic.Instance.GetStandardDefaultTemplate());
-                case 1:
+                case Consts.BOOTSTRAP_FORM:
                     return IsOld(model.HtmlTemplateBootstrap, ProjectLogic.Instance.GetBootstrapDefaultTemplate());
-                case 2:
+                case Consts.W3CSS_FORM:
                     return IsOld(model.W3cssData.HtmlTemplateW3Css, ProjectLogic.Instance.GetW3CSSDefaultTemplate());
             }
             return false;

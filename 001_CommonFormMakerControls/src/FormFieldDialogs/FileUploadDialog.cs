@@ -59,7 +59,7 @@ namespace CommonFormMakerControls.FormFieldDialogs
             
             // For form types 1 and 2 the size input and its label are hidden; the stored Groesse
             // is still written back unchanged on save.
-            if (ProjectLogic.Instance.Model.ComboFormType==1||ProjectLogic.Instance.Model.ComboFormType==2)
+            if (ProjectLogic.Instance.Model.ComboFormType==Consts.BOOTSTRAP_FORM||ProjectLogic.Instance.Model.ComboFormType==Consts.W3CSS_FORM)
             {
                 edtGroesse.Visible = false;
                 labelSize.Visible = false;

@@ -49,7 +49,7 @@ namespace CommonFormMakerControls.FormFieldDialogs
 			chkShowNumberOfSigns.Checked = multiLineData.ZeichenAnzeige;
 			// ComboFormType 1 and 2 hide the width input; its stored value stays in the model and
 			// is still written back on save.
-			if (ProjectLogic.Instance.Model.ComboFormType == 1 || ProjectLogic.Instance.Model.ComboFormType == 2)
+			if (ProjectLogic.Instance.Model.ComboFormType == Consts.BOOTSTRAP_FORM || ProjectLogic.Instance.Model.ComboFormType == Consts.W3CSS_FORM)
 			{
 				edtBreite.Visible = false;
 				labelWidth.Visible = false;

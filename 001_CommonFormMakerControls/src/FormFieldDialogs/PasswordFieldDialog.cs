@@ -43,7 +43,7 @@ namespace CommonFormMakerControls.FormFieldDialogs
 			this.standardMandatoryComponent.ModelToForm(passwordData);
 			// ComboFormType 1 and 2 hide the size input, but Groesse is still read from the hidden
 			// box on save.
-			if (ProjectLogic.Instance.Model.ComboFormType == 1 || ProjectLogic.Instance.Model.ComboFormType == 2)
+			if (ProjectLogic.Instance.Model.ComboFormType == Consts.BOOTSTRAP_FORM || ProjectLogic.Instance.Model.ComboFormType == Consts.W3CSS_FORM)
 			{
 				edtGroesse.Visible = false;
 				labelSize.Visible = false;

@@ -34,7 +34,7 @@ public partial class SingleLineDialog : StandardBaseDialog
         UpdateCheckFor();
             
         // Combo form types 1 and 2 do not use the size setting, so its editor is hidden.
-        if (ProjectLogic.Instance.Model.ComboFormType == 1 || ProjectLogic.Instance.Model.ComboFormType == 2)
+        if (ProjectLogic.Instance.Model.ComboFormType == Consts.BOOTSTRAP_FORM || ProjectLogic.Instance.Model.ComboFormType == Consts.W3CSS_FORM)
         {
             edtGroesse.Visible = false;
             labelSize.Visible = false;

@@ -294,7 +294,7 @@ namespace CommonFormMakerControls.MainFormPanels
         {
             AFormFieldData field = new SignatureFieldData();
             //Set the default width of the signature field
-            if (ProjectLogic.Instance.Model.ComboFormType == 0)
+            if (ProjectLogic.Instance.Model.ComboFormType == Consts.STANDARD_FORM)
             {
                 (field as SignatureFieldData).Width = "80%";
             }

@@ -369,12 +369,12 @@ namespace FormMakerLogic.Export
 
             // ComboFormType 1 takes the Bootstrap style and 2 the W3 style. Any other type adds no
             // radio CSS.
-            if (model.ComboFormType == 1)
+            if (model.ComboFormType == Consts.BOOTSTRAP_FORM)
             {
                 fieldStyle = model.BootstrapData.FieldStyle;
             }
 
-            if (model.ComboFormType == 2)
+            if (model.ComboFormType == Consts.W3CSS_FORM)
             {
                 fieldStyle = model.W3cssData.FieldStyle;
             }

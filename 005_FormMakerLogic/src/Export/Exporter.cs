@@ -37,17 +37,17 @@ namespace FormMakerLogic.Export
             String template = "";
             // ComboFormType selects the layout. 0 is standard, 1 is Bootstrap and 2 is W3.CSS, and
             // each has its own template file under res.
-            if (ProjectLogic.Instance.Model.ComboFormType == 0)
+            if (ProjectLogic.Instance.Model.ComboFormType == Consts.STANDARD_FORM)
             {
                 exporter = new StandardExport() { IsHtmlExport = isHtmlExport };
                 template = "template.htm";
             }
-            if(ProjectLogic.Instance.Model.ComboFormType == 1)
+            if(ProjectLogic.Instance.Model.ComboFormType == Consts.BOOTSTRAP_FORM)
             {
                 exporter = new BootstrapExport() { IsHtmlExport = isHtmlExport };
                 template = "template_bootstrap.htm";
             }
-            if (ProjectLogic.Instance.Model.ComboFormType == 2)
+            if (ProjectLogic.Instance.Model.ComboFormType == Consts.W3CSS_FORM)
             {
                 exporter = new W3CSSExport() { IsHtmlExport = isHtmlExport };
                 template = "template_w3css.htm";

@@ -88,7 +88,7 @@ namespace FormMakerLogic.Export
                 sb.Replace("/*bottom*/", "75%");
                 // In the text design, a ComboFormType of 0 puts the tooltip at 10%; any other
                 // value puts it at 50%.
-                sb.Replace("/*left*/", ProjectLogic.Instance.Model.ComboFormType == 0 ? "10%" : "50%");
+                sb.Replace("/*left*/", ProjectLogic.Instance.Model.ComboFormType == Consts.STANDARD_FORM ? "10%" : "50%");
             }
 
             return sb.ToString();

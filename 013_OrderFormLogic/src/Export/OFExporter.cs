@@ -31,7 +31,7 @@ namespace OrderFormLogic.Export
             // Each style pairs an exporter, its own payment block template and its own page
             // template; a ComboFormType outside 0 to 2 leaves exporter null and the call below
             // throws.
-            if (FormMakerLogic.ProjectLogic.Instance.Model.ComboFormType == 0)
+            if (FormMakerLogic.ProjectLogic.Instance.Model.ComboFormType == FormMakerLogic.Consts.STANDARD_FORM)
             {
                 exporter = new StandardOrderFormExport();
                 exporter.IsHtmlExport = isHtmlExport;
@@ -39,7 +39,7 @@ namespace OrderFormLogic.Export
                 templateFile = "templates/standard/template.htm";
             }
 
-            if (FormMakerLogic.ProjectLogic.Instance.Model.ComboFormType == 1)
+            if (FormMakerLogic.ProjectLogic.Instance.Model.ComboFormType == FormMakerLogic.Consts.BOOTSTRAP_FORM)
             {
                 exporter = new BootstrapOrderFormExport();
                 exporter.IsHtmlExport = isHtmlExport;
@@ -47,7 +47,7 @@ namespace OrderFormLogic.Export
                 templateFile = "templates/bootstrap/template_bootstrap.htm";
             }
 
-            if (FormMakerLogic.ProjectLogic.Instance.Model.ComboFormType == 2)
+            if (FormMakerLogic.ProjectLogic.Instance.Model.ComboFormType == FormMakerLogic.Consts.W3CSS_FORM)
             {
                 exporter = new W3CSSOrderFormExport();
                 exporter.IsHtmlExport = isHtmlExport;

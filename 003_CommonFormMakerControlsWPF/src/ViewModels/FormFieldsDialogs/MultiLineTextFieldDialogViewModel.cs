@@ -102,7 +102,7 @@ namespace CommonFormMakerControlsWPF.ViewModels.FormFieldsDialogs {
     /// </summary>
     public class MultiLineWidthVisibilityConverter : IValueConverter {
         public object Convert(object value, System.Type targetType, object parameter, CultureInfo culture) {
-            if(ProjectLogic.Instance.Model.ComboFormType == 0) {
+            if(ProjectLogic.Instance.Model.ComboFormType == Consts.STANDARD_FORM) {
                 return Visibility.Visible;
             }
             return Visibility.Hidden;

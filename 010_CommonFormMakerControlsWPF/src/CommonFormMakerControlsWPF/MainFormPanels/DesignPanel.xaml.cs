@@ -16,7 +16,7 @@ namespace CommonFormMakerControlsWPF.MainFormPanels
         {
             // Only warns when Standard (form type 0) is chosen while one or more multi-page fields
             // exist. The selection is kept, not reverted.
-            if (ViewModel.Model.ComboFormType == 0 && ModelHelper.NumberOfMultiPageFields() >= 1)
+            if (ViewModel.Model.ComboFormType == Consts.STANDARD_FORM && ModelHelper.NumberOfMultiPageFields() >= 1)
             {
                 string message = Properties.Resources.Message_NotCompatibleWithStandardForm;
                 string caption = Properties.Resources.MessageBox_Title_Hint;

@@ -204,7 +204,7 @@ namespace CommonFormMakerControlsWPF.MainFormPanels
                 case "Signature":
                     var signature = new SignatureFieldData();
                     // The default width of a signature in a standard form.
-                    if (ProjectLogic.Instance.Model.ComboFormType == 0)
+                    if (ProjectLogic.Instance.Model.ComboFormType == Consts.STANDARD_FORM)
                     {
                         signature.Width = "80%";
                     }

@@ -101,15 +101,15 @@ namespace FormMakerWPF.ViewModels.StartWizard
             switch (this.Design)
             {
                 case DesignType.Bootstrap:
-                    model.ComboFormType = 1;
+                    model.ComboFormType = FormMakerLogic.Consts.BOOTSTRAP_FORM;
                     break;
 
                 case DesignType.Classic:
-                    model.ComboFormType = 0;
+                    model.ComboFormType = FormMakerLogic.Consts.STANDARD_FORM;
                     break;
 
                 case DesignType.W3CSS:
-                    model.ComboFormType = 2;
+                    model.ComboFormType = FormMakerLogic.Consts.W3CSS_FORM;
                     break;
             }
         }

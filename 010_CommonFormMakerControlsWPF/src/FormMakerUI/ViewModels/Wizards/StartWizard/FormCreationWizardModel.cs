@@ -103,9 +103,9 @@ namespace FormMakerUI.ViewModels.Wizards.StartWizard
             // Design maps to form type numbers: Classic 0, Bootstrap 1, W3CSS 2.
             switch (Design)
             {
-                case DesignType.Bootstrap: dataModel.ComboFormType = 1;  break;
-                case DesignType.Classic: dataModel.ComboFormType = 0;  break;
-                case DesignType.W3CSS: dataModel.ComboFormType = 2;  break;
+                case DesignType.Bootstrap: dataModel.ComboFormType = Consts.BOOTSTRAP_FORM;  break;
+                case DesignType.Classic: dataModel.ComboFormType = Consts.STANDARD_FORM;  break;
+                case DesignType.W3CSS: dataModel.ComboFormType = Consts.W3CSS_FORM;  break;
 
             }
 
