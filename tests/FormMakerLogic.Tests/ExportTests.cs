@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using FormMakerLogic.Export;
+using FormMakerLogic.Export.W3CSS;
+using FormMakerLogic.Fields;
 using FormMakerLogic.Model;
 using FormMakerLogic.Model.ExportWizard;
 using Xunit;
@@ -56,6 +58,7 @@ namespace FormMakerLogic.Tests
             Model.MarkMandatory = true;
             Model.MarkMandatoryStr = "(!)";
             AddFieldOfEveryType(Model.FormFields);
+            Model.FormFields.First(f => f.Name == "name").Meldung = "Don't leave this empty";
 
             string html = Exporter.Instance.GenerateHtml();
 
@@ -67,6 +70,7 @@ namespace FormMakerLogic.Tests
             }
             Assert.Contains("name=\"city[]\"", html);
             Assert.Contains("Between the fields", html);
+            Assert.Contains("oninvalid=\"this.setCustomValidity('Don\\&#39;t leave this empty')\"", html);
             Assert.Contains("function chkFormular()", html);
             Assert.Contains(LogicResources.CheckboxListDefaultError + " \\\"Colours\\\"", html);
             Assert.Contains("function daSubmit()", html);
@@ -85,11 +89,12 @@ namespace FormMakerLogic.Tests
         public void StandardRadioGroupHasTheIdsTheRequiredScriptClears()
         {
             Model.ComboFormType = 0;
-            Model.FormFields.Add(Field(new RadioButtonData { Felder = "m\r\nf", Meldung = "Choose one" }, "gender", "Gender"));
+            Model.FormFields.Add(Field(new RadioButtonData { Felder = "m\r\nf", Meldung = "Don't leave this empty" }, "gender", "Gender"));
 
             string html = Exporter.Instance.GenerateHtml();
 
             Assert.Contains("getElementById('gender0').setCustomValidity('')", html);
+            Assert.Contains("oninvalid=\"this.setCustomValidity('Don\\&#39;t leave this empty')\"", html);
             Assert.Contains("id=\"gender0\"", html);
             Assert.Contains("id=\"gender1\"", html);
         }
@@ -123,6 +128,7 @@ namespace FormMakerLogic.Tests
             first.SubFields.Add(Field(new SingleLineData(), "name", "Name"));
             var second = new MultiPageField();
             AddFieldOfEveryType(second.SubFields);
+            second.SubFields.OfType<CheckboxListData>().Single().Meldung = "Tick a \"colour\"";
             Model.FormFields.Add(first);
             Model.FormFields.Add(second);
 
@@ -133,6 +139,7 @@ namespace FormMakerLogic.Tests
             Assert.Contains("function nextPrev(n)", html);
             Assert.Contains("onclick=\"nextPrev(1)\"", html);
             Assert.Contains("currentTab = 0;", html);
+            Assert.Contains("if (!nextPage1) {\n\t\t\talert(\"Tick a \\\"colour\\\"\");", html);
             // The pop-up dialog and the time list of fields on a page are written at the end of the page.
             Assert.Contains("id=\"id_dialog_popup\"", html);
             Assert.Contains("id=\"timepicker_time\"", html);
@@ -157,6 +164,21 @@ namespace FormMakerLogic.Tests
             Assert.DoesNotContain("setIframeHeight", script);
             Assert.Single(script.Split(new[] { "</script>" }, StringSplitOptions.None).Skip(1));
             Assert.DoesNotContain("\n\t", script);
+        }
+
+        [Fact]
+        public void W3CssIconTooltipStyleGivesAnIconToTheFieldWithTooltipText()
+        {
+            Model.ComboFormType = 2;
+            Model.TooltipStyle = TooltipStyle.DefaultInfoHint;
+            Model.FormFields.Add(new IntermediateTextData { Beschriftung = "With help", TooltipText = "Some help" });
+            Model.FormFields.Add(new IntermediateTextData { Beschriftung = "Without help" });
+
+            string html = Exporter.Instance.GenerateHtml();
+
+            Assert.Single(html.Split(new[] { TooltipGenerator.W3SVGINFOICON }, StringSplitOptions.None).Skip(1));
+            Assert.Contains(W3CSSConsts.W3COL11 + Environment.NewLine + "\t<p>With help</p>", html);
+            Assert.Contains("datooltiptext\">Some help</span>", html);
         }
     }
 }
