@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -195,6 +196,13 @@ namespace OrderForm.Tests
             Click(panel, "fieldAsTemplateToolStripMenuItem");
             var combo = F<ToolStripComboBox>(panel, "cboTemplate");
             Assert.Equal(new object[] { "Shirt" }, combo.Items.Cast<object>());
+
+            ItemTemplateLogic.Save(new List<AItemField> { new TextField(), ItemTemplateLogic.GetField(0) });
+            var dlg = new ItemTemplateDlg();
+            var rows = F<ListBox>(dlg, "listTemplates");
+            rows.SelectedItem = "Shirt";
+            dlg.DeleteEntry(rows.SelectedIndex);
+            Assert.IsType<TextField>(Assert.Single(ItemTemplateLogic.Load()));
         }
 
         [Fact]

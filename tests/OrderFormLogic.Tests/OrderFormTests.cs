@@ -7,6 +7,7 @@ using FormMakerLogic.Export;
 using FormMakerLogic;
 using OrderFormLogic;
 using OrderFormLogic.Export;
+using OrderFormLogic.Export.W3CSS;
 using OrderFormLogic.Model;
 using OrderFormLogic.Model.Options;
 using Xunit;
@@ -112,8 +113,10 @@ namespace OrderFormLogic.Tests
         [InlineData(2)]
         public void ExportShowsEveryItemOptionAndPaymentChoice(int formType)
         {
-            NewOrderForm(formType);
+            NewOrderForm(formType).ItemFields.Add(new ItemField { Name = "Monitor 24\"", ArtikelNummer = "M-24\"", Preis = 150m });
             string html = Exporter.Instance.GenerateHtml(true);
+            Assert.Contains("name=\"b_name4\" value=\"Monitor 24&quot;\"", html);
+            Assert.Contains("name=\"b_bestnr4\" value=\"M-24&quot;\"", html);
 
             foreach (string text in new[] { "Shirt", "Extras", "Worth adding", "Shipping", "Gift wrap", "data:image/png;base64," + Png,
                 "Print", "value=\"none\"", "Colour", "<option>red</option>", "<option>blue</option>", "Size", "XL - +2,50 €",
@@ -132,6 +135,10 @@ namespace OrderFormLogic.Tests
             string html = Exporter.Instance.GenerateHtml(true);
             Assert.Contains("<p><strong>Sum</strong></p>", html);
             Assert.DoesNotContain("<p><strong>Grand total</strong></p>", html);
+
+            m.W3CompactOptions = true;
+            string wrap = new W3CSSItemGenerator(m.ItemFields[3], 3).GenerateHtml();
+            Assert.Equal(Regex.Matches(wrap, "<div").Count, Regex.Matches(wrap, "</div").Count);
         }
 
         [Fact]
