@@ -114,9 +114,17 @@ namespace CommonFormMakerControls.Tests
             var items = F<ListView>(popupDlg, "listItems");
             items.Items[2].Selected = true;
             F<ToolStripButton>(popupDlg, "btnUp").PerformClick();
+            Assert.Equal(new[] { "Red", "Green", "Blue" }, popup.Items.Select(i => i.Text));
+
+            // A deleted item stays gone, and the rows after it still move their own items.
+            items.SelectedItems.Cast<ListViewItem>().ToList().ForEach(i => i.Selected = false);
+            items.Items[0].Selected = true;
+            F<ToolStripButton>(popupDlg, "btnDelete").PerformClick();
+            items.Items[0].Selected = true;
+            F<ToolStripButton>(popupDlg, "btnDown").PerformClick();
             popupDlg.edtName.Text = "colour";
             popupDlg.buttonOK.PerformClick();
-            Assert.Equal(new[] { "Red", "Green", "Blue" }, popup.Items.Select(i => i.Text));
+            Assert.Equal(new[] { "Blue", "Green" }, popup.Items.Select(i => i.Text));
         }
     }
 }
