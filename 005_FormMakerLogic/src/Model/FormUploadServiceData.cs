@@ -15,9 +15,7 @@ namespace FormMakerLogic.Model
             }
             set
             {
-                var changed = _uploadid != value;
-                Set(() => UploadID, ref _uploadid, value);
-                if (changed)
+                if (Set(() => UploadID, ref _uploadid, value))
                     OnUploadIDChanged?.Invoke(this, value);
             }
         }
