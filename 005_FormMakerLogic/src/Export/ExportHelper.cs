@@ -106,6 +106,10 @@ namespace FormMakerLogic.Export
         {
             return s.Replace("\"", "\\\"");
         }
+        public static string EscapeSingleQuotes(string s)
+        {
+            return s.Replace("\\", "\\\\").Replace("'", "\\'");
+        }
         public static string CRLF2BR(string s)
         {
             return s.Replace(Environment.NewLine, "<br>");

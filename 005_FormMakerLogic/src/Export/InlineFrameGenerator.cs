@@ -83,7 +83,7 @@ namespace FormMakerLogic.Export
 
             foreach (var line in lines)
             {
-                var l = line.Replace("\\", "\\\\").Replace("'", "\\'").Replace("</script>", "<\\/script>");
+                var l = ExportHelper.EscapeSingleQuotes(line).Replace("</script>", "<\\/script>");
                 erg += "+ '" + l + "'" + Environment.NewLine;
             }
 

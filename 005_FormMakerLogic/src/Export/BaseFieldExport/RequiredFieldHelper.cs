@@ -91,8 +91,7 @@ namespace FormMakerLogic.Export.BaseFieldExport
 
         private static string EscapeMessage(string message)
         {
-            string script = message.Replace("\\", "\\\\").Replace("'", "\\'");
-            return System.Net.WebUtility.HtmlEncode(script);
+            return System.Net.WebUtility.HtmlEncode(ExportHelper.EscapeSingleQuotes(message));
         }
 
         public const string Email = @"^[^@\s]+@[^@\s]+\.[^@\s]+$";

@@ -213,11 +213,11 @@ namespace FormMakerLogic.Export.Standard
                 jsCode += "    onOffButton" + fieldNumber + ".addEventListener(\"click\", function (event) {" + Environment.NewLine;
                 jsCode += "        if (isOn" + fieldNumber + ") {" + Environment.NewLine;
                 jsCode += "             signaturePad" + fieldNumber + ".off();" + Environment.NewLine;
-                jsCode += "             this.textContent = '" + _data.ButtonLabelActivate.Replace("\\", "\\\\").Replace("'", "\\'") + "';" + Environment.NewLine;
+                jsCode += "             this.textContent = '" + ExportHelper.EscapeSingleQuotes(_data.ButtonLabelActivate) + "';" + Environment.NewLine;
                 jsCode += "             isOn" + fieldNumber + " = false;" + Environment.NewLine;
                 jsCode += "        } else {" + Environment.NewLine;
                 jsCode += "             signaturePad" + fieldNumber + ".on();" + Environment.NewLine;
-                jsCode += "             this.textContent = '" + _data.ButtonLabelDeactivate.Replace("\\", "\\\\").Replace("'", "\\'") + "';" + Environment.NewLine;
+                jsCode += "             this.textContent = '" + ExportHelper.EscapeSingleQuotes(_data.ButtonLabelDeactivate) + "';" + Environment.NewLine;
                 jsCode += "             isOn" + fieldNumber + " = true;" + Environment.NewLine;
                 jsCode += "       }" + Environment.NewLine;
                 jsCode += "     });" + Environment.NewLine + Environment.NewLine;
