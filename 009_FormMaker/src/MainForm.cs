@@ -331,7 +331,7 @@ namespace FormMaker
             data.TerminateApplicationOnUpdate = true;
             data.SetVersionString("4.9.0");
             data.UpdaterTitle = "DA-FormMaker Software Update"; 
-            data.UpdateURL = "http://updates.example/versions/formmaker.php";
+            data.UpdateURL = "https://updates.example/versions/formmaker.php";
 
             // The query string separates the two groups, for example "?type=1" for either licensed
             // edition and "?type=0" for an unregistered copy.

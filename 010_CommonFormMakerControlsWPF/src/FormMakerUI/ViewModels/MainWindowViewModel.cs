@@ -573,7 +573,7 @@ namespace FormMakerUI.ViewModels
             // The version here is fixed in code and is what the updater compares against.
             updaterData.SetVersionString("4.19.0");
             updaterData.UpdaterTitle = "ZaltaRa Software Update";
-            updaterData.UpdateURL = "http://updates.example/versions/formmaker.php";
+            updaterData.UpdateURL = "https://updates.example/versions/formmaker.php";
             LicenceChecker licenceChecker = new LicenceChecker(Model.LicensingAppData);
 
             return updaterData;
