@@ -134,8 +134,10 @@ namespace CommonFormMakerControls.Tests
 
             // The copy goes next to the original and is a field of its own.
             Select(list, 0);
+            ProjectLogic.Instance.Dirty = false;
             Click(panel, "duplicateToolStripMenuItem");
             Assert.Equal("c,c", Names);
+            Assert.True(ProjectLogic.Instance.Dirty);
             Assert.NotSame(Model.FormFields[0], Model.FormFields[1]);
             Assert.Equal(2, list.Items.Count);
         }
@@ -175,11 +177,13 @@ namespace CommonFormMakerControls.Tests
         public void DroppingAFieldOnAnotherMovesItThere()
         {
             var (panel, list) = PanelWith("a", "b", "c");
+            ProjectLogic.Instance.Dirty = false;
             var target = list.Items[2].Bounds;
             var at = list.PointToScreen(new System.Drawing.Point(target.X + 5, target.Y + target.Height / 2));
             var drop = new DragEventArgs(new DataObject(list.Items[0]), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move);
             typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { drop });
             Assert.Equal("b,c,a", Names);
+            Assert.True(ProjectLogic.Instance.Dirty);
             Assert.Equal("a", list.Items[2].SubItems[1].Text);
         }
     }

@@ -462,7 +462,8 @@ namespace CommonFormMakerControls.MainFormPanels
                     ProjectLogic.Instance.Model.FormFields.Add(field);
                 }
             }
-            UpdateFieldList();
+            ProjectLogic.Instance.Dirty = true;
+            Update(ProjectLogic.NotificationType.ModelUpdated, null);
             // The selection is set after the rebuild because UpdateFieldList clears all items.
             listViewFields.SelectedIndices.Clear();
             listViewFields.SelectedIndices.Add(index);
@@ -637,6 +638,8 @@ namespace CommonFormMakerControls.MainFormPanels
                 int indexOfTarget = ListViewUtils.GetIndexForItem(listViewFields, htInfo.Item);
                 int indexOfSource = ListViewUtils.GetIndexForItem(listViewFields, dragItem);
                 ProjectLogic.Instance.Model.FormFields.Move(indexOfSource, indexOfTarget);
+                ProjectLogic.Instance.Dirty = true;
+                ProjectLogic.Instance.Update(ProjectLogic.NotificationType.ModelUpdated, false);
             }
             // The list is rebuilt even when the drop misses every item, which also clears the
             // highlight colours set in DragOver.
