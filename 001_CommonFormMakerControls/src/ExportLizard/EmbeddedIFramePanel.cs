@@ -57,8 +57,9 @@ namespace CommonFormMakerControls.ExportLizard
                 return;
 
             // Controls are filled before the handlers below are attached, so loading does not
-            // regenerate once per field; only the designer-wired Responsive handler is already
-            // live.
+            // regenerate once per field. The designer-wired Responsive handler is detached first:
+            // it would write the controls not yet filled back to the model mid-load.
+            chkResponsive.CheckedChanged -= ChkResponsive_CheckedChanged;
             ModelToForm();
             GenerateCode();
 
