@@ -8,7 +8,7 @@
 #   request_type=upload, username, password, html (Base64 of UTF-8), uploadid
 #       uploadid empty: stores the page under a new id; uploadid given: replaces that page
 #       (only for the user who uploaded it)    -> <nodes>...<content><hash_id>ID</hash_id></content></nodes>
-#   uploadid alone (no request_type)              -> deletes that page
+#   request_type=delete, uploadid                 -> deletes that page
 # Every answer is <nodes><response>OK or the error text</response><errorNumber>N</errorNumber>...</nodes>;
 # errorNumber 1 unknown request, 2 unknown upload id, 3 no or broken html, 4 page of another user.
 # GET /View.ashx?id=ID serves the stored page (404 when there is none).
@@ -91,8 +91,8 @@ class Handler(BaseHTTPRequestHandler):
             self.answer(extra="<version>%d</version>" % PROTOCOL_VERSION)
         elif kind == "upload":
             self.upload(form)
-        elif kind == "" and "uploadid" in form:
-            self.delete(form["uploadid"])
+        elif kind == "delete":
+            self.delete(form.get("uploadid", ""))
         else:
             self.answer("Unknown request", 1)
 

@@ -100,8 +100,8 @@ namespace FormMakerLogic.UploadService
         public async Task<DeleteResult> Delete(String uploadID)
         {
 
-            // Only the upload ID is sent, with no request type or credentials.
-            Dictionary<string, string> values = new Dictionary<string, string> { { "uploadid", uploadID } };
+            // The request type and the upload ID are sent, with no credentials.
+            Dictionary<string, string> values = new Dictionary<string, string> { { "request_type", "delete" }, { "uploadid", uploadID } };
 
             String response = await MakeReqest(values, SERVICE_URL);
 
