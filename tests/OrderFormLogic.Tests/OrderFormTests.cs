@@ -38,7 +38,7 @@ namespace OrderFormLogic.Tests
             var shirt = new ItemField { Name = "Shirt", ArtikelNummer = "S-1", Preis = 10m, Mwst = 19m, MaxAmountEnabled = true, MaxAmount = 5 };
             shirt.Optionen.Add(new InputOption { NameLabel = "Print", DefaultValue = "none" });
             shirt.Optionen.Add(new SelectOption { NameLabel = "Colour", DefaultValue = "red#blue", IsRadio = true });
-            var size = new SelectPriceOption { NameLabel = "Size" };
+            var size = new SelectPriceOption { NameLabel = "Size", DefaultValue = "XL" };
             size.Items.Add(new SelectPriceItem("M", 0m));
             size.Items.Add(new SelectPriceItem("XL", 2.5m));
             shirt.Optionen.Add(size);
@@ -78,6 +78,7 @@ namespace OrderFormLogic.Tests
             Assert.Equal(new[] { typeof(InputOption), typeof(SelectOption), typeof(SelectPriceOption) }, shirt.Optionen.Select(o => o.GetType()));
             Assert.True(((SelectOption)shirt.Optionen[1]).IsRadio);
             Assert.Equal(2.5m, ((SelectPriceOption)shirt.Optionen[2]).Items[1].Price);
+            Assert.Equal("XL", shirt.Optionen[2].DefaultValue);
             Assert.Equal("Extras", ((TextField)m.ItemFields[1]).Heading);
             Assert.Equal(ItemField.ItemType.CHECKBOX, ((ItemField)m.ItemFields[3]).ArtikelTyp);
             Assert.Equal(Png, ((ItemField)m.ItemFields[3]).Image.Base64);

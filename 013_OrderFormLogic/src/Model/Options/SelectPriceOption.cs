@@ -41,6 +41,7 @@ namespace OrderFormLogic.Model.Options
         public override void Load(XmlNode n)
         {
             _nameLabel = LoadSaveLogic.GetNode(n, "beschriftung", "");
+            _defaultValue = LoadSaveLogic.GetNode(n, "defaultWert", "");
             IsRadio = LoadSaveLogic.GetNode(n, "radio", false);
             var itemsList = n.SelectNodes("elements/element");
 
@@ -59,6 +60,7 @@ namespace OrderFormLogic.Model.Options
         public override void Save(XmlDocument doc, XmlElement n)
         {
             LoadSaveLogic.AddElement(doc, n, "beschriftung", _nameLabel);
+            LoadSaveLogic.AddElement(doc, n, "defaultWert", _defaultValue);
             XmlElement elemsElem = doc.CreateElement("elements");
             n.AppendChild(elemsElem);
 
