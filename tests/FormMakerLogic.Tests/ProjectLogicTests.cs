@@ -58,6 +58,8 @@ namespace FormMakerLogic.Tests
             upload.AddFileExtension("pdf");
             var calendar = new CalendarData { StartYear = 2030, EndYear = 2031, RelativeDateToday = true, RelativeDateDays = -3, CheckWeekSat = true, CheckWeekSu = true, MouseOverHintAvailable = "free", MouseOverHintUnavailable = "taken" };
             calendar.CalendarExceptionDates.Add(new CalendarExceptionDate { DateFrom = DateTime.Today.AddDays(1), DateTo = DateTime.Today.AddDays(3) });
+            // A day picked in the calendar dialog carries no time zone.
+            calendar.CalendarExceptionDates.Add(new CalendarExceptionDate { DateFrom = new DateTime(2030, 5, 3), DateTo = new DateTime(2030, 5, 4) });
             var popup = new PopupSelectField { ItemSelectCount = 2, MustSelectItem = true, ReadOnly = false, ButtonOK = "Fine", SelectionErrorMessage = "pick" };
             popup.Items.Add(new PopupSelectItem { Text = "red", Preselected = true, AlwaysSelected = true });
             var columns = new MultiColumnField { Name = "cols" };
@@ -116,9 +118,21 @@ namespace FormMakerLogic.Tests
             var bootstrap = PlainProperties(typeof(BootstrapData)).ToDictionary(p => p.Name, p => p.GetValue(m.BootstrapData, null));
             string file = Path.Combine(TempDir, "roundtrip.daf");
 
-            Logic.SaveAs(file);
-            Logic.New();
-            Logic.Load(file);
+            // Saved and opened in a time zone behind UTC.
+            string zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "America/New_York");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                Logic.SaveAs(file);
+                Logic.New();
+                Logic.Load(file);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
 
             Assert.Same(m, Logic.Model);
             Assert.Equal(expected, PlainProperties(typeof(DataModel)).ToDictionary(p => p.Name, p => p.GetValue(m, null)));
@@ -134,6 +148,7 @@ namespace FormMakerLogic.Tests
             Assert.Equal(fields.Select(Xml), m.FormFields.Select(Xml));
             // An exception date comes back on the same calendar day.
             Assert.Equal(DateTime.Today.AddDays(1), ((CalendarData)m.FormFields[7]).CalendarExceptionDates[0].DateFrom);
+            Assert.Equal(new DateTime(2030, 5, 3), ((CalendarData)m.FormFields[7]).CalendarExceptionDates[1].DateFrom);
         }
 
         [Fact]

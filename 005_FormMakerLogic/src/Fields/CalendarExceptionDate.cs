@@ -36,10 +36,10 @@ namespace FormMakerLogic.Fields
             XmlElement startElement = doc.CreateElement("StartDate");
             XmlElement endElement = doc.CreateElement("EndDate");
             
-            // Written as UTC; ReadXMLElement converts back to local time, so the day stays the
-            // same.
-            startElement.InnerText = XmlConvert.ToString(DateFrom, XmlDateTimeSerializationMode.Utc);
-            endElement.InnerText = XmlConvert.ToString(DateTo, XmlDateTimeSerializationMode.Utc);
+            // Written as local time with its offset; ReadXMLElement converts back to local time, so
+            // the day stays the same.
+            startElement.InnerText = XmlConvert.ToString(DateFrom, XmlDateTimeSerializationMode.Local);
+            endElement.InnerText = XmlConvert.ToString(DateTo, XmlDateTimeSerializationMode.Local);
             root.AppendChild(startElement);
             root.AppendChild(endElement);
             return root;
