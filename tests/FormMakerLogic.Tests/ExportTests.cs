@@ -41,7 +41,7 @@ namespace FormMakerLogic.Tests
                 Field(new CheckboxData(), "agree", "Agree"), list, Field(new DropDownData { Felder = "Berlin\r\nParis", Multiple = true }, "city", "City"),
                 Field(new FileUploadData(), "upload", "File"), Field(new MultiLineData(), "message", "Message"),
                 Field(new PasswordData(), "pw", "Password"), popup, Field(new RadioButtonData { Felder = "m\r\nf" }, "gender", "Gender"),
-                Field(new SignatureFieldData(), "sig", "Signature"), Field(new TimeFieldData(), "time", "Time"), columns,
+                Field(new SignatureFieldData(), "sig", "Sign \"here\""), Field(new TimeFieldData(), "time", "Time \"from\""), columns,
                 new IntermediateTextData { Beschriftung = "Between the fields" }, new SeparatorField() })
             {
                 fields.Add(field);
@@ -73,6 +73,9 @@ namespace FormMakerLogic.Tests
             Assert.Contains("oninvalid=\"this.setCustomValidity('Don\\&#39;t leave this empty')\"", html);
             Assert.Contains("function chkFormular()", html);
             Assert.Contains(LogicResources.CheckboxListDefaultError + " \\\"Colours\\\"", html);
+            // A label's quotes are escaped in the required scripts' default messages.
+            Assert.Contains(" Sign \\\"here\\\" ", html);
+            Assert.DoesNotContain(" Time \"from\" ", html);
             Assert.Contains("function daSubmit()", html);
             Assert.Contains("$(\"#date\").datepicker(", html);
             Assert.Contains("new SignaturePad(", html);
@@ -140,6 +143,7 @@ namespace FormMakerLogic.Tests
             Assert.Contains("onclick=\"nextPrev(1)\"", html);
             Assert.Contains("currentTab = 0;", html);
             Assert.Contains("if (!nextPage1) {\n\t\t\talert(\"Tick a \\\"colour\\\"\");", html);
+            Assert.Contains("\\\"Sign \\\"here\\\"\\\"", html);
             // The pop-up dialog and the time list of fields on a page are written at the end of the page.
             Assert.Contains("id=\"id_dialog_popup\"", html);
             Assert.Contains("id=\"timepicker_time\"", html);

@@ -1324,7 +1324,7 @@ namespace FormMakerLogic.Export
                         // The \\\" in C# becomes \" in the output, so the label quotes stay inside
                         // a double-quoted JavaScript string. A custom Meldung gets its quotes
                         // escaped the same way.
-                        messageString = LogicResources.CheckboxListDefaultError + " \\\"" + WebStringUtils.StripHTML(checkboxList.Beschriftung) + "\\\" " + LogicResources.CheckboxListDefaultErrorEnd;
+                        messageString = LogicResources.CheckboxListDefaultError + " \\\"" + ExportHelper.EscapeQuotes(WebStringUtils.StripHTML(checkboxList.Beschriftung)) + "\\\" " + LogicResources.CheckboxListDefaultErrorEnd;
                     }
                     else
                     {
@@ -1386,7 +1386,7 @@ namespace FormMakerLogic.Export
                     string messageString = "";
                     if (String.IsNullOrWhiteSpace(signatureField.Meldung))
                     {
-                        messageString = LogicResources.PleaseEnterAValueInTheField + " \\\"" + WebStringUtils.StripHTML(signatureField.Beschriftung) + "\\\" " + LogicResources.Exclamation;
+                        messageString = LogicResources.PleaseEnterAValueInTheField + " \\\"" + ExportHelper.EscapeQuotes(WebStringUtils.StripHTML(signatureField.Beschriftung)) + "\\\" " + LogicResources.Exclamation;
                     }
                     else
                     {

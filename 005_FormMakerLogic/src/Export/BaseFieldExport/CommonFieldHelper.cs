@@ -23,7 +23,7 @@ namespace FormMakerLogic.Export.BaseFieldExport
             }
             else
             {
-                result += "alert(\"" + LogicResources.PleaseEnterAValueInTheField + " " + WebStringUtils.StripHTML(data.Beschriftung) + " " + LogicResources.Exclamation + "\");" + System.Environment.NewLine;
+                result += "alert(\"" + LogicResources.PleaseEnterAValueInTheField + " " + ExportHelper.EscapeQuotes(WebStringUtils.StripHTML(data.Beschriftung)) + " " + LogicResources.Exclamation + "\");" + System.Environment.NewLine;
             }
 
             result += "document.DAFORM." + data.Name + ".focus();" + System.Environment.NewLine;

@@ -73,9 +73,9 @@ namespace FormMakerLogic.Export.Standard
                 else
                 {
                     // Without a custom message, the field caption is used with its HTML stripped
-                    // and wrapped in escaped quotes, so it is valid inside the alert("...")
-                    // string.
-                    meldung = meldungTemplate + " \\\"" + (CalroTro.Web.WebStringUtils.StripHTML(_data.Beschriftung)) + "\\\" " + meldungTemplateEnd;
+                    // and its quotes escaped, wrapped in escaped quotes, so it is valid inside the
+                    // alert("...") string.
+                    meldung = meldungTemplate + " \\\"" + Export.ExportHelper.EscapeQuotes(CalroTro.Web.WebStringUtils.StripHTML(_data.Beschriftung)) + "\\\" " + meldungTemplateEnd;
                 }
 
                 // The braces give each required group its own block. $check is not declared, so it

@@ -88,7 +88,7 @@ namespace FormMakerLogic.Export.Standard
 				}
 				else
 				{
-					code += "\talert(\"" + LogicResources.PleaseEnterAValueInTheField + " " + WebStringUtils.StripHTML(_data.Beschriftung) + " " + LogicResources.Exclamation + "\");" + Environment.NewLine;
+					code += "\talert(\"" + LogicResources.PleaseEnterAValueInTheField + " " + ExportHelper.EscapeQuotes(WebStringUtils.StripHTML(_data.Beschriftung)) + " " + LogicResources.Exclamation + "\");" + Environment.NewLine;
 				}
 				code += "\tdocument.DAFORM." + _data.Name + ".focus();" + Environment.NewLine;
 				code += "\treturn false;" + Environment.NewLine;

@@ -101,7 +101,7 @@ namespace FormMakerLogic.Export.Standard
                 }
                 else
                 {
-                    jsCode += "alert(\"" + LogicResources.PleaseEnterAValueInTheField + " " + WebStringUtils.StripHTML(_data.Beschriftung) + " " + LogicResources.Exclamation + "\");" + Environment.NewLine;
+                    jsCode += "alert(\"" + LogicResources.PleaseEnterAValueInTheField + " " + ExportHelper.EscapeQuotes(WebStringUtils.StripHTML(_data.Beschriftung)) + " " + LogicResources.Exclamation + "\");" + Environment.NewLine;
                 }
 
                 jsCode += "return false;" + Environment.NewLine;
